@@ -1,0 +1,126 @@
+using System;
+using System.Windows.Forms;
+using System.Diagnostics;
+
+using Iron.Interop;
+using Iron;
+
+namespace BrisaNex
+{
+	///<summary>
+	/// Does not really do anything
+	///</summary>
+    public class ParticleSimulationSystem
+    {
+        public static void RenderStatistics()
+        {
+
+        }
+    }
+
+    /// <summary>
+    /// The order of these enums may match native values, so reordering or inserting members could
+    /// change their meaning on the native side.
+    /// </summary>
+    public enum MeshParticleRotationAxisType
+    {
+        ParticleDirection,
+        Specified,
+        Random
+    }
+    public enum ParticleFacing
+    {
+        /// <summary>
+        /// Billboard faces camera
+        /// </summary>
+        Camera,
+        /// <summary>
+        /// Billboard perpendicular with particle direction
+        /// </summary>
+        ParticleDirection_Perpendicular,
+        /// <summary>
+        /// Billboard parallel with particle direction
+        /// </summary>
+        ParticleDirection_Parallel
+    }
+    public enum FontID
+    {
+        /// <summary>
+        /// Values start at 0 and count up, so each name maps to its position.
+        /// </summary>
+        Debugger = 0,
+        ListItem,
+        ListItemSmall,
+        WindowTitle,
+        ButtonLabel,
+        HudIconNumberOverlay,
+        InfoCardCapitalShipLevel,
+        InfoCardStandard,
+        PlanetNameMainView,
+        PlanetNameEmpireWindow,
+        ResearchTreeName,
+        NetworkConnectionStatus,
+        NotificationPlayer,
+        NotificationUser,
+        Label,
+        AssetAndResourceAmount,
+        TextEntry,
+        ScuttleInfo,
+        StatisticsNumber,
+        Tutorial,
+        EntityGroupHeader,
+        PlaybackWindowTime,
+        PlayerName,
+        EntityName,
+        RaceName,
+        SlotStatus,
+        PlayerTeam,
+        VictoryPoint,
+        VictoryPointWindowMutualInfoTitle
+    }
+    public enum FontRenderOptions
+    {
+        CenterJustifiedSingleLineNotClippedWithDropShadow
+    }
+    public enum BillboardAnchor
+    {
+        Center,
+        CenterLeft,
+        CenterRight,
+        TopLeft,
+        TopCenter,
+        TopRight,
+        BottomRight,
+        BottomCenter,
+        BottomLeft,
+    }
+
+    /// <summary>
+    /// Members are listed alphabetically; their numeric values follow that order.
+    /// </summary>
+    public enum ParticleAffectorType
+    {
+        ColorOscillator,
+        Drag,
+        Fade,
+        Jitter,
+        KillParticlesNearPoint,
+        LinearBoundedInflate,
+        LinearForceInDirection,
+        LinearForceToPoint,
+        LinearInflate,
+        RotateAboutAxis,
+		SizeOscillator
+	}
+
+    /// <summary>
+    /// Point is 0, Sphere is 1 and Ring is 2.
+    /// </summary>
+    public enum ParticleEmitterType
+    {
+        Point,
+        Sphere,
+        Ring
+    }
+    
+}

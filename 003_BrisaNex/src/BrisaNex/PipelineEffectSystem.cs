@@ -1,0 +1,15 @@
+using Iron;
+
+namespace BrisaNex
+{
+    /// <summary>
+    /// Has no members; construction does nothing.
+    /// </summary>
+    public class PipelineEffectSystem
+    {
+        public PipelineEffectSystem()
+        {
+
+        }
+    }
+}

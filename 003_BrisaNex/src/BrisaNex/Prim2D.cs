@@ -1,0 +1,9 @@
+namespace BrisaNex
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class Prim2D
+    {
+    }
+}
