@@ -21,7 +21,7 @@ public class FormMain : Form
     // Windows defined constructors
     public FormMain()
     {
-        Icon = Forge.Icons.GetIcon( IconID.Particle );
+        Icon = Forge.Icons.GetIcon( IconID.ParticleForge );
 
         // InitializeComponent sets IsMdiContainer, which must be true before any child form gets
         // this form as its MdiParent.
@@ -43,20 +43,20 @@ public class FormMain : Form
         menuItemExit.Click +=new EventHandler( MenuItemExitClickEventHandler );
         menuItemNewSimulation.Click +=new EventHandler( MenuItemNewSimulationClickEventHandler );
         menuItemNewSimulation.ShortcutKeys = Keys.Control | Keys.N;
-        menuItemNewSimulation.Image = Forge.Icons.GetImage( IconID.FileNew );
+        menuItemNewSimulation.Image = Forge.Icons.GetImage( IconID.New );
         menuItemOpenSimulation.Click +=new EventHandler( MenuItemOpenSimulationClickEventHandler );
         menuItemOpenSimulation.ShortcutKeys = Keys.Control | Keys.O;
-        menuItemOpenSimulation.Image = Forge.Icons.GetImage( IconID.FileOpen );
+        menuItemOpenSimulation.Image = Forge.Icons.GetImage( IconID.Open );
         menuItemSaveSimulation.Click +=new EventHandler( MenuItemSaveSimulationClickEventHandler );
         menuItemSaveSimulation.ShortcutKeys = Keys.Control | Keys.S;
-        menuItemSaveSimulation.Image = Forge.Icons.GetImage( IconID.FileSave );
+        menuItemSaveSimulation.Image = Forge.Icons.GetImage( IconID.Save );
         menuItemPauseSimulation.Click +=new EventHandler( MenuItemPauseSimulationClickEventHandler );
         menuItemPauseSimulation.ShortcutKeys = Keys.Control | Keys.P;
         menuItemSingleStepSimulation.Click +=new EventHandler( MenuItemSingleStepSimulationClickEventHandler );
         menuItemSingleStepSimulation.ShortcutKeys = Keys.Control | Keys.Z;
         menuItemResetSimulation.Click +=new EventHandler( MenuItemResetSimulationClickEventHandler );
         menuItemResetSimulation.ShortcutKeys = Keys.F5;
-        menuItemResetSimulation.Image = Forge.Icons.GetImage( IconID.Reset );
+        menuItemResetSimulation.Image = Forge.Icons.GetImage( IconID.ResetParticleSimulation );
 
         // Create MRU Menu Handlers
         mruMenu = new MruStripMenu( this.menuItemMRU, new MruStripMenu.ClickedHandler( this.MRUMenuClick ), FormMain.registryEntryName );
@@ -137,9 +137,9 @@ public class FormMain : Form
         }
         else
         {
-            contextMenu.Items.Add( new ToolStripMenuItem( "New Point", Forge.Icons.GetImage( IconID.EmitterPoint ), new EventHandler( this.menuItemNewPointEmitter_Click ) ) );
-            contextMenu.Items.Add( new ToolStripMenuItem( "New Sphere", Forge.Icons.GetImage( IconID.EmitterSphere ), new EventHandler( this.menuItemNewSphereEmitter_Click ) ) );
-            contextMenu.Items.Add( new ToolStripMenuItem( "New Ring", Forge.Icons.GetImage( IconID.EmitterRing ), new EventHandler( this.menuItemNewRingEmitter_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New Point", Forge.Icons.GetImage( IconID.ParticleEmitterPoint ), new EventHandler( this.menuItemNewPointEmitter_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New Sphere", Forge.Icons.GetImage( IconID.ParticleEmitterSphere ), new EventHandler( this.menuItemNewSphereEmitter_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New Ring", Forge.Icons.GetImage( IconID.ParticleEmitterRing ), new EventHandler( this.menuItemNewRingEmitter_Click ) ) );
         }
 
         return contextMenu;
@@ -158,17 +158,17 @@ public class FormMain : Form
         }
         else
         {
-            contextMenu.Items.Add( new ToolStripMenuItem( "New LinearForceInDirection", Forge.Icons.GetImage( IconID.AffectorLinearForceInDirection ), new EventHandler( this.menuItemNewLinearForceInDirectionAffector_Click ) ) );
-            contextMenu.Items.Add( new ToolStripMenuItem( "New LinearForceToPoint", Forge.Icons.GetImage( IconID.AffectorLinearForceToPoint ), new EventHandler( this.menuItemNewLinearForceToPointAffector_Click ) ) );
-            contextMenu.Items.Add( new ToolStripMenuItem( "New LinearInflate", Forge.Icons.GetImage( IconID.AffectorLinearInflate ), new EventHandler( this.menuItemNewLinearInflateAffector_Click ) ) );
-            contextMenu.Items.Add( new ToolStripMenuItem( "New Fade", Forge.Icons.GetImage( IconID.Fade ), new EventHandler( this.menuItemNewFadeAffector_Click ) ) );
-            contextMenu.Items.Add( new ToolStripMenuItem( "New RotateAboutAxis", Forge.Icons.GetImage( IconID.AffectorRotateAboutAxis ), new EventHandler( this.menuItemNewRotateAboutAxisAffector_Click ) ) );
-            contextMenu.Items.Add( new ToolStripMenuItem( "New KillParticlesNearPoint", Forge.Icons.GetImage( IconID.AffectorKillParticlesNearPoint ), new EventHandler( this.menuItemNewKillParticlesNearPointAffector_Click ) ) );
-            contextMenu.Items.Add( new ToolStripMenuItem( "New LinearBoundedInflate", Forge.Icons.GetImage( IconID.AffectorLinearBoundedInflate ), new EventHandler( this.menuItemNewLinearBoundedInflateAffector_Click ) ) );
-            contextMenu.Items.Add( new ToolStripMenuItem( "New ColorOscillator", Forge.Icons.GetImage( IconID.ColorOscillator ), new EventHandler( this.menuItemNewColorOscillatorAffector_Click ) ) );
-            contextMenu.Items.Add( new ToolStripMenuItem( "New Drag", Forge.Icons.GetImage( IconID.Drag ), new EventHandler( this.menuItemNewDragAffector_Click ) ) );
-            contextMenu.Items.Add( new ToolStripMenuItem( "New Jitter", Forge.Icons.GetImage( IconID.Jitter ), new EventHandler( this.menuItemNewJitterAffector_Click ) ) );
-            contextMenu.Items.Add( new ToolStripMenuItem( "New SizeOscillator", Forge.Icons.GetImage( IconID.SizeOscillator ), new EventHandler( this.menuItemNewSizeOscillatorAffector_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New LinearForceInDirection", Forge.Icons.GetImage( IconID.ParticleAffectorLinearForceInDirection ), new EventHandler( this.menuItemNewLinearForceInDirectionAffector_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New LinearForceToPoint", Forge.Icons.GetImage( IconID.ParticleAffectorLinearForceToPoint ), new EventHandler( this.menuItemNewLinearForceToPointAffector_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New LinearInflate", Forge.Icons.GetImage( IconID.ParticleAffectorLinearInflate ), new EventHandler( this.menuItemNewLinearInflateAffector_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New Fade", Forge.Icons.GetImage( IconID.ParticleAffectorFade ), new EventHandler( this.menuItemNewFadeAffector_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New RotateAboutAxis", Forge.Icons.GetImage( IconID.ParticleAffectorRotateAboutAxis ), new EventHandler( this.menuItemNewRotateAboutAxisAffector_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New KillParticlesNearPoint", Forge.Icons.GetImage( IconID.ParticleAffectorKillParticlesNearPoint ), new EventHandler( this.menuItemNewKillParticlesNearPointAffector_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New LinearBoundedInflate", Forge.Icons.GetImage( IconID.ParticleAffectorLinearBoundedInflate ), new EventHandler( this.menuItemNewLinearBoundedInflateAffector_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New ColorOscillator", Forge.Icons.GetImage( IconID.ParticleAffectorColorOscillator ), new EventHandler( this.menuItemNewColorOscillatorAffector_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New Drag", Forge.Icons.GetImage( IconID.ParticleAffectorDrag ), new EventHandler( this.menuItemNewDragAffector_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New Jitter", Forge.Icons.GetImage( IconID.ParticleAffectorJitter ), new EventHandler( this.menuItemNewJitterAffector_Click ) ) );
+            contextMenu.Items.Add( new ToolStripMenuItem( "New SizeOscillator", Forge.Icons.GetImage( IconID.ParticleAffectorSizeOscillator ), new EventHandler( this.menuItemNewSizeOscillatorAffector_Click ) ) );
         }
 
         return contextMenu;     
@@ -184,7 +184,7 @@ public class FormMain : Form
         duplicateMenuItem.Enabled = particleSimulationDefinition.CanAddEmitter();
         contextMenu.Items.Add( duplicateMenuItem );
 
-        ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem( "Remove", Forge.Icons.GetImage( IconID.Delete ), new EventHandler( this.menuItemDelete_Click ) );
+        ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem( "Remove", Forge.Icons.GetImage( IconID.Remove ), new EventHandler( this.menuItemDelete_Click ) );
         contextMenu.Items.Add( deleteMenuItem );
 
         return contextMenu;     
@@ -199,12 +199,12 @@ public class FormMain : Form
         duplicateMenuItem.Enabled = particleSimulationDefinition.CanAddAffector();
         contextMenu.Items.Add( duplicateMenuItem );
         
-        ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem( "Remove", Forge.Icons.GetImage( IconID.Delete ), new EventHandler( this.menuItemDelete_Click ) );
+        ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem( "Remove", Forge.Icons.GetImage( IconID.Remove ), new EventHandler( this.menuItemDelete_Click ) );
         contextMenu.Items.Add( deleteMenuItem );
 
         contextMenu.Items.Add( new ToolStripSeparator() );
 
-        ToolStripMenuItem attachedEmittersMenuItem = new ToolStripMenuItem( "Attached Emitters...", Forge.Icons.GetImage( IconID.Attach ), new EventHandler( this.menuItemAttachedEmitters_Click ) );
+        ToolStripMenuItem attachedEmittersMenuItem = new ToolStripMenuItem( "Attached Emitters...", Forge.Icons.GetImage( IconID.ManageAttachedParticleEmitters ), new EventHandler( this.menuItemAttachedEmitters_Click ) );
         contextMenu.Items.Add( attachedEmittersMenuItem );
 
         return contextMenu;     
@@ -216,7 +216,7 @@ public class FormMain : Form
         ContextMenuStrip contextMenu = new ContextMenuStrip();
 
         // Delete attached emitter
-        ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem( "Remove", Forge.Icons.GetImage( IconID.Delete ), new EventHandler( this.menuItemDelete_Click ) );
+        ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem( "Remove", Forge.Icons.GetImage( IconID.Remove ), new EventHandler( this.menuItemDelete_Click ) );
         contextMenu.Items.Add( deleteMenuItem );
 
         return contextMenu;     
@@ -401,8 +401,8 @@ public class FormMain : Form
         dlg.Dispose();
     }
     /// <summary>
-    /// The setter keeps the menu check mark in step with the flag. The main loop reads the field
-    /// directly.
+    /// The setter keeps the menu check mark, and Single Step enabled only while paused, in step
+    /// with the flag. The main loop reads the field directly.
     /// </summary>
     private bool IsPaused
     {
@@ -411,6 +411,7 @@ public class FormMain : Form
         {
             isPaused = value;
             menuItemPauseSimulation.Checked = isPaused;
+            menuItemSingleStepSimulation.Enabled = isPaused;
         }
     }
     private void MenuItemPauseSimulationClickEventHandler( object sender, EventArgs e )
