@@ -233,17 +233,14 @@ namespace Forge
 		#endregion
 
 		#region imports
-		[DllImport("user32.dll")]
-		private static extern int CreateCaret(IntPtr hWnd, IntPtr hBitmap, int nWidth, int nHeight);
+		// user32.dll's caret functions, through the managed stand-in (stubs/User32/User32Caret.cs)
+		private static int CreateCaret(IntPtr hWnd, IntPtr hBitmap, int nWidth, int nHeight) { return User32Caret.CreateCaret(hWnd, hBitmap, nWidth, nHeight); }
 
-		[DllImport("user32.dll")]
-		private static extern int DestroyCaret();
+		private static int DestroyCaret() { return User32Caret.DestroyCaret(); }
 
-		[DllImport("user32.dll")]
-		private static extern int SetCaretPos(int x, int y);
+		private static int SetCaretPos(int x, int y) { return User32Caret.SetCaretPos(x, y); }
 
-		[DllImport("user32.dll")]
-		private static extern int ShowCaret(IntPtr hWnd);
+		private static int ShowCaret(IntPtr hWnd) { return User32Caret.ShowCaret(hWnd); }
 		#endregion
 
 		#region private members
