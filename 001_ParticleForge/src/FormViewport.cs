@@ -2,7 +2,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BrisaNex;
-using BrisaNex.ParticleSimulation;
+using static BrisaNex.ParticleSimulation;
 
 namespace ParticleForge
 {

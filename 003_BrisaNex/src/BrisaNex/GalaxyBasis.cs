@@ -78,6 +78,21 @@ namespace BrisaNex
             Dispose(true);
         }
 
+        ~GalaxyBasis()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees the native basis only when this instance created it.
+        /// </summary>
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_isUnmanagedAllocated)
+                Iron.Native.Free(_unmanagedGalaxyBasis);
+            _isUnmanagedAllocated = false;
+        }
+
         // Private member variables
         private bool _isUnmanagedAllocated;
         unsafe private Iron.GalaxyBasis* _unmanagedGalaxyBasis;

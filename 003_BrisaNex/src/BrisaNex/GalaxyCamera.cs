@@ -24,6 +24,22 @@ namespace BrisaNex
             {
                 return new Viewport(&(*m_UnmanagedCamera).m_Viewport);
             }
+            set
+            {
+                m_UnmanagedCamera->m_Viewport = *value.UnmanagedViewport;
+                m_UnmanagedCamera->UpdateCachedViewProjectionTransform();
+            }
+        }
+
+        /// <summary>
+        /// The transform from the space of world to the screen, through this camera's cached
+        /// view-projection.
+        /// </summary>
+        public unsafe Matrix44 CreateWorldViewProjectionTransform(GalaxyBasis world)
+        {
+            Matrix44 transform = new Matrix44();
+            *transform.UnmanagedMatrix44 = Iron.Matrix44.Multiply(Iron.Matrix44.World(*world.UnmanagedGalaxyBasis), m_UnmanagedCamera->m_CachedViewProjectionTransform);
+            return transform;
         }
 
         /// <summary>

@@ -9,13 +9,29 @@ namespace BrisaNex
     public class Matrix44
     {
         unsafe Iron.Matrix44* m_UnmanagedMatrix44;
+        bool m_Owned;
 
         /// <summary>
-        /// The native matrix comes from IronConstructs. This class never frees it.
+        /// The native matrix comes from IronConstructs and is freed with this object.
         /// </summary>
         public unsafe Matrix44()
         {
             m_UnmanagedMatrix44 = IronConstructs.ConstructMatrix44();
+            m_Owned = true;
+        }
+
+        /// <summary>
+        /// A view of a native matrix that this class does not own.
+        /// </summary>
+        public unsafe Matrix44(Iron.Matrix44* unmanagedMatrix44)
+        {
+            m_UnmanagedMatrix44 = unmanagedMatrix44;
+        }
+
+        unsafe ~Matrix44()
+        {
+            if (m_Owned)
+                Iron.Native.Free(m_UnmanagedMatrix44);
         }
 
         public unsafe Iron.Matrix44* UnmanagedMatrix44

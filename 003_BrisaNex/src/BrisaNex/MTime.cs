@@ -46,5 +46,20 @@ namespace BrisaNex
         {
             return Iron.WLTime.GetGameTimeUpdatePerTick();
         }
+
+        public static float GetRealTimeInSeconds()
+        {
+            return Iron.WLTime.GetRealTimeInSeconds();
+        }
+
+        public static float GetGameTimeElapsed(int tickThrottle)
+        {
+            return Iron.WLTime.GetGameTimeElapsed(tickThrottle);
+        }
+
+        public static void AdvanceGameTimeTick()
+        {
+            Iron.WLTime.AdvanceGameTimeTick();
+        }
     }
 }

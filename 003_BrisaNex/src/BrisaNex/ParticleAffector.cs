@@ -32,9 +32,31 @@ namespace BrisaNex
         [Category(" Design")]
         public unsafe string Name
         {
-			// Read-only here. The name is copied out of native memory on each read.
+			// The name is copied out of native memory on each read.
 			get { return new string(BrisaNex.GlobalInterop.affector_getName(m_UnmanagedAffector)); }
+			set
+			{
+				m_UnmanagedAffector->name.Set(value);
+				if (m_RenameHandler != null)
+				{
+					m_RenameHandler();
+				}
+			}
         }
+
+		[Browsable(false)]
+		public unsafe ParticleAffectorType Type
+		{
+			get { return (ParticleAffectorType)m_UnmanagedAffector->type; }
+		}
+
+		/// <summary>
+		/// Copies every field of source, which must be of the same type, except its name.
+		/// </summary>
+		public unsafe void Copy(ParticleAffector source)
+		{
+			Iron.ParticleSimulationSystem.CopyAffector(m_UnmanagedAffector, source.m_UnmanagedAffector);
+		}
 
 		[Description("When the Affector becomes active")]
         [Category("Affector")]
@@ -189,6 +211,33 @@ namespace BrisaNex
             set { m_attachedEmittersChangedDelegate = value; }
         }
 
+        /// <summary>
+        /// Attaches the emitter by its name; an emitter already attached stays attached once.
+        /// </summary>
+        public unsafe void AttachEmitter(ParticleEmitter emitter)
+        {
+            Iron.ParticleSimulationSystem.AttachEmitter(m_UnmanagedAffector, emitter.Name);
+            if (m_attachedEmittersChangedDelegate != null)
+            {
+                m_attachedEmittersChangedDelegate();
+            }
+        }
+
+        /// <summary>
+        /// The names of the attached emitters; DetachEmitter takes an index into this list.
+        /// </summary>
+        [Browsable(false)]
+        public unsafe string[] AttachedEmitterNames
+        {
+            get
+            {
+                string[] names = new string[m_UnmanagedAffector->attachedEmitterCount];
+                for (int i = 0; i < names.Length; i++)
+                    names[i] = m_UnmanagedAffector->attachedEmitterNames[i].ToString();
+                return names;
+            }
+        }
+
         public unsafe void DetachEmitter(int index)
         {
             // The native detach runs first, so the listener sees the emitter list after the
@@ -208,6 +257,13 @@ namespace BrisaNex
             GC.SuppressFinalize(this);
             Dispose(true);
 		}
+
+        /// <summary>
+        /// The native affector belongs to its definition, so there is nothing to free here.
+        /// </summary>
+        protected virtual void Dispose(bool disposing)
+        {
+        }
         // Property related guys
         private unsafe Iron.ParticleAffector* m_UnmanagedAffector;
 	}

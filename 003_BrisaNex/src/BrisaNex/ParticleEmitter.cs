@@ -43,10 +43,31 @@ namespace BrisaNex {
         public unsafe System.String Name {
             get {
                 // The name is copied into a new managed string on each read, so later native
-                // renames are picked up the next time the grid reads it. The property is
-                // read-only, and renaming goes through RenameHandler instead.
+                // renames are picked up the next time the grid reads it.
                 return new System.String(Module1.bpkz(this._unmanagedEmitter));
             }
+            set {
+                // The affectors attached to this emitter are renamed with it; RenameHandler is
+                // told afterwards.
+                Iron.ParticleSimulationSystem.RenameEmitter(this._unmanagedEmitter, value);
+                if ((BrisaNex.ParticleEmitter.m_RenameHandler != null)) {
+                    BrisaNex.ParticleEmitter.m_RenameHandler();
+                }
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        public unsafe BrisaNex.ParticleEmitterType Type {
+            get {
+                return ((BrisaNex.ParticleEmitterType)(this._unmanagedEmitter->type));
+            }
+        }
+        
+        /// <summary>
+        /// Copies every field of source, which must be of the same type, except its name.
+        /// </summary>
+        public unsafe void Copy(BrisaNex.ParticleEmitter source) {
+            Iron.ParticleSimulationSystem.CopyEmitter(this._unmanagedEmitter, source._unmanagedEmitter);
         }
         
         [System.ComponentModel.Description("Primary Texture")]
@@ -684,7 +705,7 @@ namespace BrisaNex {
             }
             finally {
                 if ((fail == false)) {
-                    this.byjz();
+                    this.byko();
                 }
             }
         }

@@ -28,6 +28,27 @@ namespace BrisaNex
                 return _unmanagedDefinition->_emitters.Count;
             }
         }
+
+        public unsafe ParticleEmitter this[ int index ]
+        {
+            get
+            {
+                return Wrap( ( Iron.ParticleEmitter* )_unmanagedDefinition->_emitters.Items[ index ] );
+            }
+        }
+
+        /// <summary>
+        /// The wrapper for the emitter's type.
+        /// </summary>
+        internal static unsafe ParticleEmitter Wrap( Iron.ParticleEmitter* emitter )
+        {
+            switch ( ( ParticleEmitterType )emitter->type )
+            {
+                case ParticleEmitterType.Point: return new ParticleEmitter_Point( ( Iron.ParticleEmitter_Point* )emitter );
+                case ParticleEmitterType.Sphere: return new ParticleEmitter_Sphere( ( Iron.ParticleEmitter_Sphere* )emitter );
+                default: return new ParticleEmitter_Ring( ( Iron.ParticleEmitter_Ring* )emitter );
+            }
+        }
     }
 
     public class ParticleAffectorCollection
@@ -49,6 +70,35 @@ namespace BrisaNex
                 return _unmanagedDefinition->_affectors.Count;
             }
         }
+
+        public unsafe ParticleAffector this[ int index ]
+        {
+            get
+            {
+                return Wrap( ( Iron.ParticleAffector* )_unmanagedDefinition->_affectors.Items[ index ] );
+            }
+        }
+
+        /// <summary>
+        /// The wrapper for the affector's type.
+        /// </summary>
+        internal static unsafe ParticleAffector Wrap( Iron.ParticleAffector* a )
+        {
+            switch ( ( ParticleAffectorType )a->type )
+            {
+                case ParticleAffectorType.ColorOscillator: return new ParticleAffector_ColorOscillator( ( Iron.ParticleAffector_ColorOscillator* )a );
+                case ParticleAffectorType.Drag: return new ParticleAffector_Drag( ( Iron.ParticleAffector_Drag* )a );
+                case ParticleAffectorType.Fade: return new ParticleAffector_Fade( ( Iron.ParticleAffector_Fade* )a );
+                case ParticleAffectorType.Jitter: return new ParticleAffector_Jitter( ( Iron.ParticleAffector_Jitter* )a );
+                case ParticleAffectorType.KillParticlesNearPoint: return new ParticleAffector_KillParticlesNearPoint( ( Iron.ParticleAffector_KillParticlesNearPoint* )a );
+                case ParticleAffectorType.LinearBoundedInflate: return new ParticleAffector_LinearBoundedInflate( ( Iron.ParticleAffector_LinearBoundedInflate* )a );
+                case ParticleAffectorType.LinearForceInDirection: return new ParticleAffector_LinearForceInDirection( ( Iron.ParticleAffector_LinearForceInDirection* )a );
+                case ParticleAffectorType.LinearForceToPoint: return new ParticleAffector_LinearForceToPoint( ( Iron.ParticleAffector_LinearForceToPoint* )a );
+                case ParticleAffectorType.LinearInflate: return new ParticleAffector_LinearInflate( ( Iron.ParticleAffector_LinearInflate* )a );
+                case ParticleAffectorType.RotateAboutAxis: return new ParticleAffector_RotateAboutAxis( ( Iron.ParticleAffector_RotateAboutAxis* )a );
+                default: return new ParticleAffector_SizeOscillator( ( Iron.ParticleAffector_SizeOscillator* )a );
+            }
+        }
     }
 
 	///<summary>
@@ -65,6 +115,12 @@ namespace BrisaNex
         {
             //A single instance of the particle simulation definition
             unsafe ParticleSimulationDefinition* _unmanagedDefinition;
+
+            // A new definition is empty, and usable at once
+            public unsafe Definition()
+            {
+                _unmanagedDefinition = Iron.ParticleSimulationSystem.CreateDefinition();
+            }
 
             //Manual initialization + release
             public unsafe void StartUp()
@@ -89,9 +145,19 @@ namespace BrisaNex
                 Iron.ParticleSimulationSystem.RemoveEmitter( _unmanagedDefinition, emitter.UnmanagedEmitter );
             }
 
+            // Returns the wrapper for the new emitter, which has its type's default name
+            public unsafe ParticleEmitter AddEmitter( ParticleEmitterType type )
+            {
+                return ParticleEmitterCollection.Wrap( Iron.ParticleSimulationSystem.AddEmitter( _unmanagedDefinition, ( int )type ) );
+            }
+
             public unsafe bool CanAddAffector()
             {
                 return ( _unmanagedDefinition->_affectors.Count < _unmanagedDefinition->_affectors.Capacity );
+            }
+            public unsafe ParticleAffector AddAffector( ParticleAffectorType type )
+            {
+                return ParticleAffectorCollection.Wrap( Iron.ParticleSimulationSystem.AddAffector( _unmanagedDefinition, ( int )type ) );
             }
             public unsafe void RemoveAffector( ParticleAffector Affector )
             {
@@ -214,6 +280,14 @@ namespace BrisaNex
                         totalElapsed = p_Controller->_emitterControllers.totalElapsed;
 
                     return totalElapsed;
+                }
+            }
+
+            public unsafe GalaxyBasis GalaxyBasis
+            {
+                get
+                {
+                    return new GalaxyBasis( &UnmanagedController->m_Basis );
                 }
             }
 

@@ -1,12 +1,18 @@
 namespace BrisaNex
 {
     /// <summary>
-    /// Has no state or behaviour.
+    /// Loads and saves particle simulation definitions (.particle files).
     /// </summary>
     public class ParticleSimulationDefinitionSystem
     {
-        public ParticleSimulationDefinitionSystem()
+        public static ParticleSimulation.Definition LoadDefinition(string fileName)
         {
+            throw new System.NotImplementedException();
+        }
+
+        public static bool SaveDefinition(ParticleSimulation.Definition definition, string fileName)
+        {
+            throw new System.NotImplementedException();
         }
     }
 }

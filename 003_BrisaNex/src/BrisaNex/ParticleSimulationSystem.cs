@@ -8,13 +8,48 @@ using Iron;
 namespace BrisaNex
 {
 	///<summary>
-	/// Does not really do anything
+	/// Runs the particle simulations: one per controller, each from its definition.
 	///</summary>
     public class ParticleSimulationSystem
     {
         public static void RenderStatistics()
         {
 
+        }
+
+        public static void StartUp()
+        {
+            Iron.ParticleSimulationSystem.StartUp();
+        }
+
+        public static void ShutDown()
+        {
+            Iron.ParticleSimulationSystem.ShutDown();
+        }
+
+        public static unsafe void CreateParticleSimulation(ParticleSimulation.Definition definition, ParticleSimulation.Controller controller)
+        {
+            Iron.ParticleSimulationSystem.CreateSimulation(definition.UnmanagedDefinition, controller.UnmanagedController);
+        }
+
+        public static unsafe void ReleaseParticleSimulation(ParticleSimulation.Controller controller)
+        {
+            Iron.ParticleSimulationSystem.ReleaseSimulation(controller.UnmanagedController);
+        }
+
+        public static void Update(float timeElapsed)
+        {
+            Iron.ParticleSimulationSystem.Update(timeElapsed);
+        }
+
+        public static unsafe void Render(GalaxyCamera camera)
+        {
+            Iron.ParticleSimulationSystem.Render(camera.UnmanagedCamera);
+        }
+
+        public static int GetParticleCount()
+        {
+            return Iron.ParticleSimulationSystem.GetParticleCount();
         }
     }
 

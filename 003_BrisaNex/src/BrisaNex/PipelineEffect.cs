@@ -146,6 +146,13 @@ namespace BrisaNex
             Dispose(true);
         }
 
+        /// <summary>
+        /// The native effect belongs to the pipeline effect system, so there is nothing to free here.
+        /// </summary>
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+
         // Member variables
 
         unsafe private Iron.PipelineEffect* m_pUnmanagedThis;

@@ -109,5 +109,13 @@ namespace BrisaNex
             return PipelineEffectID.TransformedNoLight;
         }
 
+        /// <summary>
+        /// Every managed id has a native id of the same name.
+        /// </summary>
+        public static int ToUnmanaged(PipelineEffectID managedPipelineEffectID)
+        {
+            return (int)System.Enum.Parse(typeof(Iron.PipelineEffect.ID), managedPipelineEffectID.ToString());
+        }
+
     }
 }

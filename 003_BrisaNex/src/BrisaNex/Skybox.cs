@@ -49,6 +49,35 @@ namespace BrisaNex
             set { SetMeshFileName(ref detailMesh, value); }
         }
 
+        /// Loads the mesh again from its file
+        private unsafe static void ReloadMesh( ref Iron.Mesh* mesh )
+        {
+            if( mesh != null )
+                SetMeshFileName( ref mesh, GetMeshFileName( mesh ) );
+        }
+
+        /// Replaces the mesh with the one in the named file; an empty name leaves no mesh
+        private unsafe static void SetMeshFileName( ref Iron.Mesh* mesh, string fileName )
+        {
+            if( mesh != null )
+                Iron.Mesh.Release( mesh );
+            mesh = string.IsNullOrEmpty( fileName ) ? null : Iron.Mesh.Load( fileName );
+        }
+
+        #endregion
+
+        #region Rendering
+
+        ///Draws the stars, then the detail, with the skybox effect (or its bloom form)
+        public unsafe void Render( bool forBloom )
+        {
+            Iron.PipelineEffect* effect = Iron.PipelineEffectSystem.Get( (int)( forBloom ? Iron.PipelineEffect.ID.GsSkyboxBloom : Iron.PipelineEffect.ID.GsSkybox ) );
+            if( starsMesh != null )
+                starsMesh->Render( effect, 0 );
+            if( detailMesh != null )
+                detailMesh->Render( effect, 0 );
+        }
+
         #endregion
 
         #region Unmanaged Structures
