@@ -80,5 +80,114 @@ namespace Tests
             Assert.False(Core.StartUp(p, System.IntPtr.Zero));
             Core.ShutDown();
         }
+
+        // A definition with point emitters previewed on a controller, as FormViewport does.
+        ParticleSimulation.Controller controller = new ParticleSimulation.Controller(new BrisaNex.Vector3(0, 0, 0), new BrisaNex.Vector3(0, 0, 1), new BrisaNex.Vector3(0, 1, 0));
+        ParticleSimulation.Definition definition = new ParticleSimulation.Definition();
+
+        ParticleEmitter AddPointEmitter(float rate, float lifeTime)
+        {
+            ParticleEmitter emitter = definition.AddEmitter(ParticleEmitterType.Point);
+            emitter.EmitRate = rate;
+            emitter.ParticleLifeTime = lifeTime;
+            emitter.ParticleMaxStartLinearSpeed = emitter.ParticleMinStartLinearSpeed = 10;
+            return emitter;
+        }
+
+        void Run(float seconds)
+        {
+            for (float t = 0; t < seconds - 0.001f; t += TimeSystem.GetGameTimeUpdatePerTick())
+                ParticleSimulationSystem.Update(TimeSystem.GetGameTimeElapsed(TickThrottleConstants.GetParticleSimulationSystemUpdate()));
+        }
+
+        unsafe System.Collections.Generic.List<Iron.Particle> Particles(int emitterIndex)
+        {
+            return Iron.ParticleSimulationSystem.GetSimulation(controller.UnmanagedController).emitterParticles[emitterIndex].particles;
+        }
+
+        [Fact]
+        public void ParticleCountRisesWithTheRateAndFallsAsLifetimesEnd()
+        {
+            AddPointEmitter(10, 1).TotalLifeTime = 1;
+            ParticleSimulationSystem.CreateParticleSimulation(definition, controller);
+            Assert.Equal(0, ParticleSimulationSystem.GetParticleCount());
+            Run(0.5f);
+            Assert.InRange(ParticleSimulationSystem.GetParticleCount(), 5, 6);
+            Run(1.7f);
+            Assert.Equal(0, ParticleSimulationSystem.GetParticleCount());
+            Assert.InRange(controller.TotalTimeElapsed, 2.19f, 2.21f);
+            ParticleSimulationSystem.ReleaseParticleSimulation(controller);
+            ParticleSimulationSystem.CreateParticleSimulation(definition, controller);
+            Assert.Equal(0, controller.TotalTimeElapsed);
+            ParticleSimulationSystem.ReleaseParticleSimulation(controller);
+        }
+
+        [Fact]
+        public void MaxEmitCountStopsEmission()
+        {
+            AddPointEmitter(100, 10).MaxEmitCount = 3;
+            ParticleSimulationSystem.CreateParticleSimulation(definition, controller);
+            Run(1);
+            Assert.Equal(3, ParticleSimulationSystem.GetParticleCount());
+            ParticleSimulationSystem.ReleaseParticleSimulation(controller);
+        }
+
+        // The affector follows its emitter through a rename, and leaves the other emitter alone.
+        [Fact]
+        public void DragActsOnlyOnTheEmitterAttachedToIt()
+        {
+            ParticleEmitter dragged = AddPointEmitter(10, 10);
+            AddPointEmitter(10, 10);
+            ParticleAffector drag = definition.AddAffector(ParticleAffectorType.Drag);
+            int changes = 0;
+            ParticleAffector.AttachedEmittersChanged = () => changes++;
+            drag.AttachEmitter(dragged);
+            dragged.Name = "renamed";
+            Assert.Equal(new[] { "renamed" }, drag.AttachedEmitterNames);
+            ParticleSimulationSystem.CreateParticleSimulation(definition, controller);
+            Run(0.5f);
+            Assert.True(Particles(0)[0].velocity.Length() < 9);
+            Assert.All(Particles(1), p => Assert.Equal(10, p.velocity.Length(), 3));
+            drag.DetachEmitter(0);
+            Assert.Empty(drag.AttachedEmitterNames);
+            Assert.Equal(2, changes);
+            ParticleSimulationSystem.ReleaseParticleSimulation(controller);
+        }
+
+        [Fact]
+        public void RemovingAnEmitterRemovesItsParticlesAfterAReset()
+        {
+            AddPointEmitter(10, 10);
+            AddPointEmitter(10, 10);
+            ParticleSimulationSystem.CreateParticleSimulation(definition, controller);
+            Run(0.5f);
+            Assert.InRange(ParticleSimulationSystem.GetParticleCount(), 10, 12);
+            ParticleSimulationSystem.ReleaseParticleSimulation(controller);
+            definition.RemoveEmitter(definition.ParticleEmitters[1]);
+            ParticleSimulationSystem.CreateParticleSimulation(definition, controller);
+            Run(0.5f);
+            Assert.InRange(ParticleSimulationSystem.GetParticleCount(), 5, 6);
+            ParticleSimulationSystem.ReleaseParticleSimulation(controller);
+        }
+
+        // New items get their type's default name; copies take every field; lists stop at capacity.
+        [Fact]
+        public void DefinitionAddsCopiesAndStopsAtCapacity()
+        {
+            ParticleEmitter first = definition.AddEmitter(ParticleEmitterType.Ring);
+            Assert.IsType<ParticleEmitter_Ring>(first);
+            Assert.Equal("Ring", first.Name);
+            ((ParticleEmitter_Ring)first).RingRadiusXMax = 7;
+            first.PrimaryTextureName = new TextureNameType("spark.dds");
+            ParticleEmitter copy = definition.AddEmitter(first.Type);
+            copy.Copy(first);
+            Assert.Equal(7, ((ParticleEmitter_Ring)definition.ParticleEmitters[1]).RingRadiusXMax);
+            Assert.Equal("spark.dds", copy.PrimaryTextureName.Value);
+            Assert.Equal("Ring", copy.Name);
+            Assert.IsType<ParticleAffector_Fade>(definition.AddAffector(ParticleAffectorType.Fade));
+            while (definition.CanAddEmitter())
+                definition.AddEmitter(ParticleEmitterType.Point);
+            Assert.Equal(11, definition.ParticleEmitters.Count);
+        }
     }
 }

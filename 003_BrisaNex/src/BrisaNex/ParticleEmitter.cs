@@ -80,6 +80,10 @@ namespace BrisaNex {
                 Iron.gl* textureName = Module1.bpuv((&this._unmanagedEmitter->rendableObjectArr), 0);
                 return new BrisaNex.TextureNameType(new System.String(Module1.bylb(textureName)));
             }
+            set {
+                Module1.bpuv((&this._unmanagedEmitter->rendableObjectArr), 0)->Set(value.Value);
+                this.RaiseOnInternalsChanged();
+            }
         }
         
         [System.ComponentModel.Description("Secondary Texture")]
@@ -89,6 +93,10 @@ namespace BrisaNex {
             get {
                 Iron.gl* textureName = Module1.bpuv((&this._unmanagedEmitter->rendableObjectArr), 1);
                 return new BrisaNex.TextureNameType(new System.String(Module1.bylb(textureName)));
+            }
+            set {
+                Module1.bpuv((&this._unmanagedEmitter->rendableObjectArr), 1)->Set(value.Value);
+                this.RaiseOnInternalsChanged();
             }
         }
         
@@ -100,6 +108,10 @@ namespace BrisaNex {
                 // The animation name is read from its own field, not from the renderable array.
                 Iron.gl* textureName = &this._unmanagedEmitter->textureAnimateName;
                 return new BrisaNex.TextureAnimationNameType(new System.String(Module1.bylb(textureName)));
+            }
+            set {
+                this._unmanagedEmitter->textureAnimateName.Set(value.Value);
+                this.RaiseOnInternalsChanged();
             }
         }
         
@@ -121,6 +133,10 @@ namespace BrisaNex {
         public unsafe BrisaNex.MeshNameType MeshName {
             get {
                 return new BrisaNex.MeshNameType(new System.String(Module1.bylb(&this._unmanagedEmitter->nameMesh)));
+            }
+            set {
+                this._unmanagedEmitter->nameMesh.Set(value.Value);
+                this.RaiseOnInternalsChanged();
             }
         }
         
@@ -280,10 +296,12 @@ namespace BrisaNex {
         [System.ComponentModel.DisplayName("Rotation.Forward")]
         [System.ComponentModel.Category("Emitter")]
         public unsafe System.Single StartupRotationAboutForward {
-            // The rotation values are read-only here and are shown unconverted, in whatever unit
-            // the native field stores.
+            // The rotation values are shown unconverted, in whatever unit the native field stores.
             get {
                 return this._unmanagedEmitter->startupRotationAboutLength;
+            }
+            set {
+                this._unmanagedEmitter->startupRotationAboutLength = value;
             }
         }
         
@@ -294,6 +312,9 @@ namespace BrisaNex {
             get {
                 return this._unmanagedEmitter->startupRotationAboutHeight;
             }
+            set {
+                this._unmanagedEmitter->startupRotationAboutHeight = value;
+            }
         }
         
         [System.ComponentModel.Category("Emitter")]
@@ -303,6 +324,9 @@ namespace BrisaNex {
             get {
                 return this._unmanagedEmitter->startupRotationAboutWidth;
             }
+            set {
+                this._unmanagedEmitter->startupRotationAboutWidth = value;
+            }
         }
         
         [System.ComponentModel.DisplayName("Shader")]
@@ -310,8 +334,12 @@ namespace BrisaNex {
         [System.ComponentModel.Category("Particle")]
         public unsafe BrisaNex.PipelineEffectID PipelineEffectID {
             get {
-                // Converted to the managed enum on every read, and read-only.
+                // Converted to the managed enum on every read.
                 return BrisaNex.PipelineEffectIDConvert.ToManaged(this._unmanagedEmitter->renderPipelineEffectID);
+            }
+            set {
+                this._unmanagedEmitter->renderPipelineEffectID = BrisaNex.PipelineEffectIDConvert.ToUnmanaged(value);
+                this.RaiseOnInternalsChanged();
             }
         }
         
@@ -333,8 +361,10 @@ namespace BrisaNex {
         [System.ComponentModel.Category("Particle")]
         [System.ComponentModel.Description("Controls how the particle\'s dimensions are applied to the particle\'s position.  The position is considered the Anchor of the particle.  The best way to see this is to pause the simulation and change this property.  Watch how the particles shift around.")]
         public unsafe BrisaNex.BillboardAnchor BillboardAnchor {
-            // Write-only, so the grid cannot show the current anchor. The value is applied through
-            // a native call rather than a direct field write.
+            // The value is applied through a native call rather than a direct field write.
+            get {
+                return ((BrisaNex.BillboardAnchor)(this._unmanagedEmitter->billboardAnchor));
+            }
             set {
                 Module1.bplh(this._unmanagedEmitter, BrisaNex.BillboardAnchorConvert.ToUnmanaged(value));
             }
@@ -344,7 +374,10 @@ namespace BrisaNex {
         [System.ComponentModel.Category("Particle")]
         [System.ComponentModel.DisplayName("Billboard.Facing")]
         public unsafe BrisaNex.ParticleFacing ParticleFacing {
-            // Write-only. The managed enum is converted to the native value on every write.
+            // The managed enum is converted to the native value on every write.
+            get {
+                return ((BrisaNex.ParticleFacing)(this._unmanagedEmitter->particleFacing));
+            }
             set {
                 this._unmanagedEmitter->particleFacing = BrisaNex.ParticleFacingConvert.ToUnmanaged(value);
             }
@@ -567,8 +600,10 @@ namespace BrisaNex {
         [System.ComponentModel.Category("ParticleMesh")]
         [System.ComponentModel.DisplayName("RotationAxisType")]
         public unsafe BrisaNex.MeshParticleRotationAxisType MeshParticleRotationAxisType {
+            get {
+                return ((BrisaNex.MeshParticleRotationAxisType)(this._unmanagedEmitter->meshRotateAxisType));
+            }
             set {
-                // Write-only, like the other enum settings in this class.
                 this._unmanagedEmitter->meshRotateAxisType = BrisaNex.MeshParticleRotationAxisTypeConvert.ToUnmanaged(value);
             }
         }
@@ -587,6 +622,9 @@ namespace BrisaNex {
         [System.ComponentModel.Description("Rotation Direction Type ")]
         [System.ComponentModel.Category("Particle")]
         public unsafe BrisaNex.RotationDirectionType RotationDirectionType {
+            get {
+                return ((BrisaNex.RotationDirectionType)(this._unmanagedEmitter->meshRotateDirectionType));
+            }
             set {
                 this._unmanagedEmitter->meshRotateDirectionType = BrisaNex.RotationDirectionTypeConvert.ToUnmanaged(value);
             }
@@ -639,6 +677,16 @@ namespace BrisaNex {
         public delegate void RenameDelegate();
         
         public delegate void OnInternalsChangedDelegate();
+        
+        /// <summary>
+        /// Told when a setter changes what the emitter loads or draws with (textures, texture
+        /// animation, mesh, pipeline effect), so the preview is rebuilt.
+        /// </summary>
+        private void RaiseOnInternalsChanged() {
+            if ((BrisaNex.ParticleEmitter.onInternalsChangedDelegate != null)) {
+                BrisaNex.ParticleEmitter.onInternalsChangedDelegate();
+            }
+        }
         
         public void bykm() {
             System.GC.SuppressFinalize(this);

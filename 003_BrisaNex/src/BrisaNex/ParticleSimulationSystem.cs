@@ -17,9 +17,11 @@ namespace BrisaNex
 
         }
 
+        /// <summary>
+        /// Nothing to start: each simulation is made when it is created.
+        /// </summary>
         public static void StartUp()
         {
-            Iron.ParticleSimulationSystem.StartUp();
         }
 
         public static void ShutDown()

@@ -17,7 +17,7 @@ namespace Iron
         // Allocation size of each affector type, in ParticleAffectorType order.
         static readonly int[] AffectorSizes = { sizeof( ParticleAffector_ColorOscillator ), sizeof( ParticleAffector_Drag ), sizeof( ParticleAffector_Fade ), sizeof( ParticleAffector_Jitter ), sizeof( ParticleAffector_KillParticlesNearPoint ), sizeof( ParticleAffector_LinearBoundedInflate ), sizeof( ParticleAffector_LinearForceInDirection ), sizeof( ParticleAffector_LinearForceToPoint ), sizeof( ParticleAffector_LinearInflate ), sizeof( ParticleAffector_RotateAboutAxis ), sizeof( ParticleAffector_SizeOscillator ) };
 
-        static readonly Dictionary<IntPtr, Simulation> simulations = new Dictionary<IntPtr, Simulation>();
+        static readonly Dictionary<IntPtr, ParticleSimulation> simulations = new Dictionary<IntPtr, ParticleSimulation>();
 
         #region Definitions
 
@@ -208,24 +208,15 @@ namespace Iron
 
         #region Simulations
 
-        class Simulation
-        {
-            public ParticleSimulationDefinition* definition;
-            public ParticleSimulationController* controller;
-        }
-
-        public static void StartUp()
-        {
-        }
-
         public static void ShutDown()
         {
-            foreach ( Simulation simulation in new List<Simulation>( simulations.Values ) )
+            foreach ( ParticleSimulation simulation in new List<ParticleSimulation>( simulations.Values ) )
                 ReleaseSimulation( simulation.controller );
         }
 
         /// <summary>
-        /// Starts a simulation of the definition on the controller, from time zero.
+        /// Starts a simulation of the definition on the controller, from time zero, with one
+        /// particle set per emitter the definition has now.
         /// </summary>
         public static void CreateSimulation( ParticleSimulationDefinition* definition, ParticleSimulationController* controller )
         {
@@ -233,30 +224,94 @@ namespace Iron
             StartUp_Definition( definition );
             controller->_emitterControllers.totalElapsed = 0;
             ( ( UnmanagedController* )controller )->_particleSimulationControllerInstanceData.controller_ptr = controller;
-            simulations[ ( IntPtr )controller ] = new Simulation { definition = definition, controller = controller };
+            ParticleSimulation simulation = new ParticleSimulation { definition = definition, controller = controller };
+            for ( int i = 0; i < definition->_emitters.Count; i++ )
+                simulation.emitterParticles.Add( new EmitterParticles { emitter = ( ParticleEmitter* )definition->_emitters.Items[ i ] } );
+            simulations[ ( IntPtr )controller ] = simulation;
         }
 
+        /// <summary>
+        /// Ends the controller's simulation and frees its particles.
+        /// </summary>
         public static void ReleaseSimulation( ParticleSimulationController* controller )
         {
             simulations.Remove( ( IntPtr )controller );
             ( ( UnmanagedController* )controller )->_particleSimulationControllerInstanceData.controller_ptr = null;
         }
 
-        public static void Update( float timeElapsed )
+        /// <summary>
+        /// The controller's simulation, or null when it has none.
+        /// </summary>
+        public static ParticleSimulation GetSimulation( ParticleSimulationController* controller )
         {
-            foreach ( Simulation simulation in simulations.Values )
-                simulation.controller->_emitterControllers.totalElapsed += timeElapsed;
+            ParticleSimulation simulation;
+            simulations.TryGetValue( ( IntPtr )controller, out simulation );
+            return simulation;
         }
 
+        public static void Update( float timeElapsed )
+        {
+            foreach ( ParticleSimulation simulation in simulations.Values )
+                Update( simulation, timeElapsed );
+        }
+
+        /// <summary>
+        /// Draws each visible emitter's particles as billboards (two triangles each) with its
+        /// pipeline effect, placed by the controller and seen through the camera.
+        /// </summary>
         public static void Render( GalaxyCamera* camera )
         {
+            foreach ( ParticleSimulation simulation in simulations.Values )
+            {
+                D3D9.SetTransform( Matrix44.Multiply( Matrix44.World( simulation.controller->m_Basis ), camera->m_CachedViewProjectionTransform ) );
+                foreach ( EmitterParticles set in simulation.emitterParticles )
+                {
+                    if ( !set.emitter->visible || set.particles.Count == 0 )
+                        continue;
+                    PipelineEffect* effect = PipelineEffectSystem.Get( set.emitter->renderPipelineEffectID );
+                    D3D9.BeginEffect( effect );
+                    D3D9.DrawPrimitives( 2 * set.particles.Count );
+                    D3D9.EndEffect( effect );
+                }
+            }
         }
 
         public static int GetParticleCount()
         {
-            return 0;
+            int count = 0;
+            foreach ( ParticleSimulation simulation in simulations.Values )
+                foreach ( EmitterParticles set in simulation.emitterParticles )
+                    count += set.particles.Count;
+            return count;
         }
 
         #endregion
+    }
+
+    /// <summary>
+    /// A running simulation: its definition, its controller, and the particles of each emitter.
+    /// </summary>
+    public unsafe class ParticleSimulation
+    {
+        public ParticleSimulationDefinition* definition;
+        public ParticleSimulationController* controller;
+        public readonly List<EmitterParticles> emitterParticles = new List<EmitterParticles>();
+    }
+
+    public unsafe class EmitterParticles
+    {
+        public ParticleEmitter* emitter;
+        public int emittedCount;
+        public readonly List<Particle> particles = new List<Particle>();
+    }
+
+    /// <summary>
+    /// One particle, in the simulation's (controller's) space.
+    /// </summary>
+    public class Particle
+    {
+        public float age, lifeTime;
+        public Vector3 position, velocity;
+        public float width, height, angle, angularSpeed, mass, alpha;
     }
 }
