@@ -64,6 +64,10 @@ public class FormMain : Form
         // Set pause state
         IsPaused = false;
 
+        // The restored bounds are final: legacy auto-scaling at first show would widen them again
+        // wherever the font measures other than the designer's 5x13 base (as under Mono).
+        AutoScale = formViewport.AutoScale = formSimTree.AutoScale = false;
+
         // Load form position last used for this form
         Forge.FormPositioning.Load( this, "FormPositioning.Main" );
         // Child positions are restored only after the child forms exist. The keys must match the

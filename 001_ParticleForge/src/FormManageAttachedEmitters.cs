@@ -10,16 +10,18 @@ namespace ParticleForge
     /// </summary>
     public class FormManageAttachedEmitters : Form
     {
+        private ParticleSimulation.Definition definition;
         private ParticleAffector affector;
         private CheckedListBox listEmitters = new CheckedListBox();
 
         public FormManageAttachedEmitters( ParticleSimulation.Definition definition, ParticleAffector affector )
         {
+            this.definition = definition;
             this.affector = affector;
             for ( int i = 0; i < definition.ParticleEmitters.Count; i++ )
             {
                 string name = definition.ParticleEmitters[ i ].Name;
-                listEmitters.Items.Add( name, FindAttached( name ) >= 0 );
+                listEmitters.Items.Add( name, Array.IndexOf( affector.AttachedEmitterNames, name ) >= 0 );
             }
             listEmitters.CheckOnClick = true;
             listEmitters.Dock = DockStyle.Fill;
@@ -39,23 +41,12 @@ namespace ParticleForge
             Text = "Attached Emitters - " + affector.Name;
         }
 
-        private int FindAttached( string name )
-        {
-            for ( int i = 0; i < affector.AttachedEmitterCount; i++ )
-            {
-                if ( affector.GetAttachedEmitterName( i ) == name )
-                    return i;
-            }
-            return -1;
-        }
-
         private void ListEmittersItemCheck( object sender, ItemCheckEventArgs e )
         {
-            string name = ( string )listEmitters.Items[ e.Index ];
             if ( e.NewValue == CheckState.Checked )
-                affector.AttachEmitter( name );
+                affector.AttachEmitter( definition.ParticleEmitters[ e.Index ] );
             else
-                affector.DetachEmitter( FindAttached( name ) );
+                affector.DetachEmitter( Array.IndexOf( affector.AttachedEmitterNames, listEmitters.Items[ e.Index ] ) );
         }
     }
 }

@@ -99,8 +99,9 @@ namespace ParticleForge
             {
                 ParticleAffector affector = definition.ParticleAffectors[ i ];
                 TreeNode affectorNode = CreateNode( affector.Name, TreeNodeContextType.Affector, -1, i, affector );
-                for ( int j = 0; j < affector.AttachedEmitterCount; j++ )
-                    affectorNode.Nodes.Add( CreateNode( affector.GetAttachedEmitterName( j ), TreeNodeContextType.AttachedEmitter, j, i, null ) );
+                string[] attachedEmitterNames = affector.AttachedEmitterNames;
+                for ( int j = 0; j < attachedEmitterNames.Length; j++ )
+                    affectorNode.Nodes.Add( CreateNode( attachedEmitterNames[ j ], TreeNodeContextType.AttachedEmitter, j, i, null ) );
                 affectorsNode.Nodes.Add( affectorNode );
             }
             definitionNode.Nodes.Add( emittersNode );

@@ -1,6 +1,9 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Design;
 using System.Windows.Forms;
+using System.Windows.Forms.Design;
 using System.Xml.Serialization;
 
 using BrisaNex;
@@ -39,8 +42,19 @@ namespace ParticleForge
 
         [Category( "Mesh" )]
         public bool ShowMesh { get; set; }
-        [Category( "Mesh" ), XmlIgnore]
-        public Mesh Mesh { get; set; }
+        [Category( "Mesh" ), Editor( typeof( FileNameEditor ), typeof( UITypeEditor ) )]
+        public unsafe string MeshFileName
+        {
+            get { return Mesh != null ? Mesh.FileName : null; }
+            set
+            {
+                if ( Mesh != null )
+                    Iron.Mesh.Release( Mesh.UnmanagedMesh );
+                Mesh = String.IsNullOrEmpty( value ) ? null : new Mesh( Iron.Mesh.Load( value ) );
+            }
+        }
+        [Browsable( false ), XmlIgnore]
+        public Mesh Mesh { get; private set; }
         [Category( "Mesh" ), XmlIgnore]
         public Color MeshColor { get; set; } = Color.Gray;
         [Browsable( false ), XmlElement( "MeshColor" )]
