@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,6 +15,13 @@ namespace Tests
 {
     public class ParticleForgeTests
     {
+        // Form positions and view settings go to a folder of the tests' own, not the user's (Mono
+        // puts application data under XDG_CONFIG_HOME).
+        static ParticleForgeTests()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "ParticleForgeTests"));
+        }
+
         static object Call(FormMain main, string method)
         {
             return typeof(FormMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
