@@ -268,5 +268,9 @@ namespace GalaxyForge
             }
             return result;
         }
+
+        private string type;
+        private float radius;
+        private float spawnProbability;
     }
 }

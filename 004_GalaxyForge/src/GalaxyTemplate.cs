@@ -944,6 +944,8 @@ namespace GalaxyForge
             {
                 closestEntity = star.GetClosestPosEntity(planetNew);
             }
+            // The new planet is connected to the selected body of its star, or else to the closest one.
+            this.AddConnection(closestEntity, planetNew);
 
             // The new planet always becomes the selection, which raises a SelectedEntity change.
             this.SelectedEntity = planetNew;
@@ -1030,6 +1032,15 @@ namespace GalaxyForge
         public void RemoveEntity(GalaxyEntity entity)
         {
             // Need to remove every reference. This is a little ugly.
+            // Inter-star connections are kept by neither star, so those that end at the entity
+            // go first.
+            foreach (GalaxyConnection connection in this.interstarConnections.ToArray())
+            {
+                if (connection.HasEndPoint(entity as GalaxyPosEntity))
+                {
+                    this.RemoveEntity(connection);
+                }
+            }
             entity.HandleRemovedFromGalaxyTemplate();
             this.entities.Remove(entity);
             if (entity is GalaxyPosEntity)

@@ -1,0 +1,13 @@
+namespace GalaxyForge
+{
+    public enum GalaxyEntityChangeType
+    {
+        Position,
+        Name,
+        Type,
+        Owner,
+        Radius,
+        Items,
+        MinorProperty
+    }
+}

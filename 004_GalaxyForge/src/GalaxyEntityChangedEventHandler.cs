@@ -1,0 +1,4 @@
+namespace GalaxyForge
+{
+    public delegate void GalaxyEntityChangedEventHandler(GalaxyEntity entity, GalaxyEntityChangeType changeType);
+}

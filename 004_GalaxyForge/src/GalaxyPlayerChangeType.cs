@@ -1,0 +1,8 @@
+namespace GalaxyForge
+{
+    public enum GalaxyPlayerChangeType
+    {
+        Name,
+        MinorProperty
+    }
+}

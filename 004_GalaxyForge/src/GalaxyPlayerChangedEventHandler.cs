@@ -1,0 +1,4 @@
+namespace GalaxyForge
+{
+    public delegate void GalaxyPlayerChangedEventHandler(GalaxyPlayer player, GalaxyPlayerChangeType changeType);
+}

@@ -1,0 +1,11 @@
+namespace GalaxyForge
+{
+    public enum GalaxyTemplateChangeType
+    {
+        MinorProperty,
+        Dimensions,
+        Players,
+        Entities,
+        SelectedEntity
+    }
+}

@@ -1,0 +1,4 @@
+namespace GalaxyForge
+{
+    public delegate void GalaxyTemplateChangedEventHandler(GalaxyTemplate template, GalaxyTemplateChangeType changeType);
+}

@@ -1,0 +1,103 @@
+using System.Drawing;
+using System.IO;
+using GalaxyForge;
+using Ironclad.Archive;
+using Ironclad.Galaxy;
+using Xunit;
+
+namespace Tests
+{
+    public class GalaxyTests
+    {
+        // A new template holds one star with two home planets, chained by two connections, and two players.
+        [Fact]
+        public void SavedGalaxyLoadsBackEqual()
+        {
+            GalaxyTemplate template = new GalaxyTemplate();
+            GalaxyStar starB = template.AddStar("Yellow", new Point(400, 150));
+            GalaxyPlanet planet = template.AddPlanet("Random", new Point(420, 170), starB);
+            planet.Owner = "NewPlayer1";
+            template.AddPlanet("Terran", new Point(380, 120), starB);
+            template.AddConnection(template.Stars[0].Planets[1], planet);
+            template.AddTemplate("Militia");
+            template.Players[1].TeamIndex = 1;
+            template.IsBrowsable = false;
+            template.BrowseDescription = "Two stars";
+            template.ArtifactDensity = 20;
+            template.HomePlanetsArtifact = 7;
+            template.RecommendedGameTypes = new GalaxyScenarioGameType[] { new GalaxyScenarioGameType { Name = "1v1" } };
+            string file = Path.GetTempFileName(), again = Path.GetTempFileName();
+            template.Save(file);
+
+            GalaxyTemplate loaded = new GalaxyTemplate();
+            loaded.Load(file);
+            loaded.Save(again);
+
+            Assert.Equal(File.ReadAllText(file), File.ReadAllText(again));
+            Assert.Equal(2, loaded.Stars[1].Connections.Count);
+            Assert.Single(loaded.InterstarConnections);
+            Assert.Equal("NewPlayer1", loaded.Stars[1].Planets[0].Owner);
+            Assert.Equal(1, loaded.Players[1].TeamIndex);
+            Assert.Equal("Militia", loaded.Templates[0].Name);
+            Assert.Equal(20, loaded.ArtifactDensity);
+        }
+
+        [Fact]
+        public void RandomGalaxyOpensAsTheSameStarsAndPlanetsForTheSameSeed()
+        {
+            GalaxyScenario random = new GalaxyScenario { IsRandom = true, RandomStarCount = 3, RandomPlanetsPerStar = 4, RandomStarRadius = 50, GalaxyWidth = 600, GalaxyHeight = 400, PixelsPerGalaxyUnit = 1 };
+            random.AddPlayer(new GalaxyScenarioPlayer { DesignName = "P0" });
+            string file = Path.GetTempFileName(), saved = Path.GetTempFileName();
+            using (FileArchive archive = new FileArchive(file, FileArchiveParams.Write))
+            {
+                random.WriteContents(archive);
+            }
+
+            string[] galaxies = new string[3];
+            int[] seeds = { 7, 7, 8 };
+            for (int i = 0; i < 3; i++)
+            {
+                GalaxyTemplate template = new GalaxyTemplate();
+                template.RandomSeed = seeds[i];
+                template.Load(file);
+                Assert.Equal(3, template.Stars.Count);
+                Assert.Equal(4, template.Stars[2].Planets.Count);
+                Assert.Equal("P0", template.Stars[0].Planets[0].Owner);
+                template.Save(saved);
+                galaxies[i] = File.ReadAllText(saved);
+            }
+            Assert.Equal(galaxies[0], galaxies[1]);
+            Assert.NotEqual(galaxies[0], galaxies[2]);
+        }
+
+        [Fact]
+        public void RefusedConnectionIsNotAdded()
+        {
+            GalaxyTemplate template = new GalaxyTemplate();
+            GalaxyStar star = template.Stars[0];
+            GalaxyPlanet planet = star.Planets[0];
+            int count = template.Entities.Count;
+
+            Assert.Equal(GalaxyTemplate.CanAddConnection.NoAsDuplicateEndPoints, template.GetCanAddConnection(planet, planet));
+            Assert.Equal(GalaxyTemplate.CanAddConnection.NoAsAlreadyExists, template.GetCanAddConnection(planet, star));
+            template.AddConnection(planet, planet);
+            template.AddConnection(planet, star);
+            Assert.Equal(count, template.Entities.Count);
+        }
+
+        [Fact]
+        public void RemovingAStarRemovesItsPlanetsAndConnections()
+        {
+            GalaxyTemplate template = new GalaxyTemplate();
+            GalaxyStar starA = template.Stars[0];
+            GalaxyStar starB = template.AddStar("Yellow", new Point(400, 150));
+            template.AddConnection(starA.Planets[0], starB);
+
+            template.RemoveEntity(starA);
+
+            Assert.Equal(new GalaxyEntity[] { starB }, template.Entities);
+            Assert.Equal(new GalaxyPosEntity[] { starB }, template.PosEntities);
+            Assert.Empty(template.InterstarConnections);
+        }
+    }
+}
