@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using GalaxyForge;
 using Ironclad.Archive;
 using Ironclad.Galaxy;
@@ -98,6 +99,57 @@ namespace Tests
             Assert.Equal(new GalaxyEntity[] { starB }, template.Entities);
             Assert.Equal(new GalaxyPosEntity[] { starB }, template.PosEntities);
             Assert.Empty(template.InterstarConnections);
+        }
+    }
+
+    public class GalaxyCanvasTests
+    {
+        // The canvas as the form holds it, with its mouse handlers reachable; the zoom is 2 pixels per unit.
+        class Canvas : GalaxyCanvas
+        {
+            public void Mouse(MouseButtons button, int x, int y, int moveToX = -1)
+            {
+                OnMouseDown(new MouseEventArgs(button, 1, x, y, 0));
+                if (moveToX >= 0)
+                    OnMouseMove(new MouseEventArgs(button, 0, moveToX, y, 0));
+                OnMouseUp(new MouseEventArgs(button, 1, moveToX >= 0 ? moveToX : x, y, 0));
+            }
+        }
+
+        [Fact]
+        public void ClicksAddAStarAndAPlanetWhereClicked()
+        {
+            Canvas canvas = new Canvas();
+            GalaxyTemplate template = GalaxyCanvas.GetGalaxyTemplate();
+            canvas.CreationType = CreationType.STAR;
+            canvas.Mouse(MouseButtons.Left, 600, 400);
+            canvas.CreationType = CreationType.PLANET;
+            canvas.Mouse(MouseButtons.Left, 640, 400);
+
+            Assert.Equal(new Point(300, 200), template.Stars[1].Position);
+            Assert.Equal(new Point(320, 200), template.Stars[1].Planets[0].Position);
+        }
+
+        [Fact]
+        public void RightClickConnectsABodyToTheSelectedOne()
+        {
+            Canvas canvas = new Canvas();
+            GalaxyStar star = GalaxyCanvas.GetGalaxyTemplate().Stars[0];
+            canvas.Mouse(MouseButtons.Left, 460, 300);
+            canvas.Mouse(MouseButtons.Right, 300, 300);
+
+            Assert.True(star.HasEquivalentConnection(star, star.Planets[1]));
+        }
+
+        [Fact]
+        public void DraggingAStarMovesItWithItsPlanets()
+        {
+            Canvas canvas = new Canvas();
+            GalaxyStar star = GalaxyCanvas.GetGalaxyTemplate().Stars[0];
+            canvas.Mouse(MouseButtons.Left, 300, 300, 400);
+
+            Assert.Equal(new Point(200, 150), star.Position);
+            Assert.Equal(new Point(120, 150), star.Planets[0].Position);
         }
     }
 }

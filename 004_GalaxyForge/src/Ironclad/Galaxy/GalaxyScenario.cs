@@ -65,7 +65,9 @@ namespace Ironclad.Galaxy
             {
                 GalaxyScenarioStar star = new GalaxyScenarioStar();
                 star.Type = starNames[random.Next(starNames.Length)];
-                star.Pos = new Point(random.Next((int)GalaxyWidth), random.Next((int)GalaxyHeight));
+                // The star and its radius lie inside the galaxy where it is wide and high enough.
+                star.Pos = new Point((int)RandomStarRadius + random.Next(Math.Max(1, (int)(GalaxyWidth - 2 * RandomStarRadius))),
+                    (int)RandomStarRadius + random.Next(Math.Max(1, (int)(GalaxyHeight - 2 * RandomStarRadius))));
                 star.Radius = RandomStarRadius;
                 star.SpawnProbability = 1;
                 star.DesignName = "Star" + NextStarNameUniqueId++;
