@@ -1,7 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using BrisaNex;
 using Xunit;
+
+// The engine and the forms are one per process, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {
@@ -188,6 +196,91 @@ namespace Tests
             while (definition.CanAddEmitter())
                 definition.AddEmitter(ParticleEmitterType.Point);
             Assert.Equal(11, definition.ParticleEmitters.Count);
+        }
+
+        // Each field the property grid shows, as text: the fields a .particle file holds.
+        static IEnumerable<string> Fields(object item)
+        {
+            foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(item, new Attribute[] { BrowsableAttribute.Yes }))
+            {
+                object value = p.GetValue(item);
+                BrisaNex.Vector3 v = value as BrisaNex.Vector3;
+                yield return p.Name + " " + (v != null ? v.X.ToString("R") + " " + v.Y.ToString("R") + " " + v.Z.ToString("R") : p.Converter.ConvertToInvariantString(value));
+            }
+        }
+
+        static void ChangeEveryField(object item)
+        {
+            foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(item, new Attribute[] { BrowsableAttribute.Yes }))
+            {
+                object value = p.GetValue(item);
+                if (value is BrisaNex.Vector3 v) { v.X += 1; v.Y -= 2; v.Z += 0.3f; }
+                else if (value is float f) p.SetValue(item, f + 1.3f);
+                else if (value is int i) p.SetValue(item, i + 2);
+                else if (value is bool b) p.SetValue(item, !b);
+                else if (value is Enum) p.SetValue(item, Enum.GetValues(p.PropertyType).Cast<object>().Last());
+                else if (p.Name != "Name") p.SetValue(item, p.Converter.ConvertFromInvariantString(p.Name + ".dds"));
+            }
+        }
+
+        // Every emitter and affector type, each field changed, saved and opened as ParticleForge does.
+        [Fact]
+        public void SavedDefinitionLoadsBackFieldByFieldAndSimulates()
+        {
+            ChangeEveryField(definition);
+            foreach (ParticleEmitterType type in Enum.GetValues(typeof(ParticleEmitterType)))
+            {
+                ParticleEmitter emitter = definition.AddEmitter(type);
+                ChangeEveryField(emitter);
+                emitter.Name = "my " + type;
+                emitter.Enabled = true;
+            }
+            definition.AddEmitter(ParticleEmitterType.Point); // one left as new: infinite, so no duration
+            foreach (ParticleAffectorType type in Enum.GetValues(typeof(ParticleAffectorType)))
+            {
+                ParticleAffector affector = definition.AddAffector(type);
+                ChangeEveryField(affector);
+                affector.AttachEmitter(definition.ParticleEmitters[(int)type % 3]);
+                affector.AttachEmitter(definition.ParticleEmitters[2]);
+            }
+            definition.AddAffector(ParticleAffectorType.Drag);
+            string fileName = Path.Combine(Path.GetTempPath(), "saved.particle");
+            Assert.True(ParticleSimulationDefinitionSystem.SaveDefinition(definition, fileName));
+            Assert.Equal(fileName, definition.Name);
+
+            ParticleSimulation.Definition loaded = ParticleSimulationDefinitionSystem.LoadDefinition(fileName);
+            Assert.Equal(fileName, loaded.Name);
+            Assert.Equal(Fields(definition), Fields(loaded));
+            Assert.Equal(4, loaded.ParticleEmitters.Count);
+            for (int i = 0; i < 4; i++)
+            {
+                Assert.Equal(definition.ParticleEmitters[i].GetType(), loaded.ParticleEmitters[i].GetType());
+                Assert.Equal(Fields(definition.ParticleEmitters[i]), Fields(loaded.ParticleEmitters[i]));
+            }
+            Assert.Equal(12, loaded.ParticleAffectors.Count);
+            for (int i = 0; i < 12; i++)
+            {
+                Assert.Equal(definition.ParticleAffectors[i].GetType(), loaded.ParticleAffectors[i].GetType());
+                Assert.Equal(Fields(definition.ParticleAffectors[i]), Fields(loaded.ParticleAffectors[i]));
+                Assert.Equal(definition.ParticleAffectors[i].AttachedEmitterNames, loaded.ParticleAffectors[i].AttachedEmitterNames);
+            }
+
+            ParticleSimulationSystem.CreateParticleSimulation(loaded, controller);
+            Run(2);
+            Assert.True(ParticleSimulationSystem.GetParticleCount() > 0);
+            ParticleSimulationSystem.ReleaseParticleSimulation(controller);
+        }
+
+        // Save reports a file it can't write and keeps the old name; Open of a missing file gives an empty definition.
+        [Fact]
+        public void FilesThatCannotBeUsedAreReported()
+        {
+            string fileName = Path.Combine(Path.GetTempPath(), "no such folder", "x.particle");
+            Assert.False(ParticleSimulationDefinitionSystem.SaveDefinition(definition, fileName));
+            Assert.Equal("", definition.Name);
+            ParticleSimulation.Definition loaded = ParticleSimulationDefinitionSystem.LoadDefinition(fileName);
+            Assert.Equal(0, loaded.ParticleEmitters.Count);
+            Assert.Equal(0, loaded.ParticleAffectors.Count);
         }
     }
 }
