@@ -29,6 +29,9 @@ namespace BrisaNex
                 {
                     int space = line.IndexOf(' ');
                     string label = line.Substring(0, space), value = line.Substring(space + 1);
+                    // A file may not hold more than the definition's lists have room for.
+                    if ((label == "emitter" && !definition.CanAddEmitter()) || (label == "affector" && !definition.CanAddAffector()))
+                        throw new InvalidDataException(fileName);
                     if (label == "emitter")
                         target = definition.AddEmitter((ParticleEmitterType)Enum.Parse(typeof(ParticleEmitterType), value));
                     else if (label == "affector")

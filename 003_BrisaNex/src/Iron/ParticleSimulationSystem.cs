@@ -164,11 +164,11 @@ namespace Iron
         #region Attached emitters
 
         /// <summary>
-        /// Attaches the emitter of that name, once.
+        /// Attaches the emitter of that name, once, while the name list has room.
         /// </summary>
         public static void AttachEmitter( ParticleAffector* affector, string emitterName )
         {
-            if ( IndexOfAttachedEmitter( affector, emitterName ) == -1 )
+            if ( affector->attachedEmitterCount < EmitterCapacity && IndexOfAttachedEmitter( affector, emitterName ) == -1 )
                 affector->attachedEmitterNames[ affector->attachedEmitterCount++ ].Set( emitterName );
         }
 
