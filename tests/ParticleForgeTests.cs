@@ -8,9 +8,6 @@ using BrisaNex;
 using ParticleForge;
 using Xunit;
 
-// The engine and its handlers are static, so tests that start it must not overlap.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests
 {
     public class ParticleForgeTests
@@ -22,9 +19,9 @@ namespace Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "ParticleForgeTests"));
         }
 
-        static object Call(FormMain main, string method)
+        static object Call(FormMain main, string method, params object[] args)
         {
-            return typeof(FormMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            return typeof(FormMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, args);
         }
 
         // Starts the program as Main does, hands its tree to the test, then shuts down and lets go
@@ -94,6 +91,24 @@ namespace Tests
                 main.CreateAttachedEmitterNodeContextMenuStrip().Items[0].PerformClick();
                 Assert.Empty(definition.ParticleAffectors[0].AttachedEmitterNames);
                 Assert.Empty(Texts(tree.Nodes[1].Nodes[1].Nodes[0]));
+            });
+        }
+
+        [Fact]
+        public void DroppedParticleFileOpensInTheTree()
+        {
+            ParticleSimulation.Definition saved = new ParticleSimulation.Definition();
+            saved.AddEmitter(ParticleEmitterType.Ring);
+            string fileName = Path.Combine(Path.GetTempPath(), "Dropped.particle");
+            Assert.True(ParticleSimulationDefinitionSystem.SaveDefinition(saved, fileName));
+
+            WithProgram((main, simTree, tree) =>
+            {
+                DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { fileName }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+                Call(main, "FormMain_DragEnter", main, e);
+                Assert.Equal(DragDropEffects.All, e.Effect);
+                Call(main, "FormMain_DragDrop", main, e);
+                Assert.Equal(new[] { "Ring" }, Texts(tree.Nodes[1].Nodes[0]));
             });
         }
 
