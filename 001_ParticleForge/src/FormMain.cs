@@ -57,6 +57,10 @@ public class FormMain : Form
         menuItemResetSimulation.Click +=new EventHandler( MenuItemResetSimulationClickEventHandler );
         menuItemResetSimulation.ShortcutKeys = Keys.F5;
         menuItemResetSimulation.Image = Forge.Icons.GetImage( IconID.ResetParticleSimulation );
+        // Application.DoEvents skips the shortcut pre-processing of a message loop under Mono, so
+        // key presses come to this form first and are offered to the menus here.
+        KeyPreview = true;
+        KeyDown += delegate( object sender, KeyEventArgs e ) { Message keyDown = Message.Create( Handle, 0x100 /* WM_KEYDOWN */, IntPtr.Zero, IntPtr.Zero ); e.Handled = ProcessCmdKey( ref keyDown, e.KeyData ); };
 
         // Create MRU Menu Handlers
         mruMenu = new MruStripMenu( this.menuItemMRU, new MruStripMenu.ClickedHandler( this.MRUMenuClick ), FormMain.registryEntryName );
