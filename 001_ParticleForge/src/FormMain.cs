@@ -60,7 +60,7 @@ public class FormMain : Form
         // Application.DoEvents skips the shortcut pre-processing of a message loop under Mono, so
         // key presses come to this form first and are offered to the menus here.
         KeyPreview = true;
-        KeyDown += delegate( object sender, KeyEventArgs e ) { Message keyDown = Message.Create( Handle, 0x100 /* WM_KEYDOWN */, IntPtr.Zero, IntPtr.Zero ); e.Handled = ProcessCmdKey( ref keyDown, e.KeyData ); };
+        KeyDown += new KeyEventHandler( FormMainKeyDownEventHandler );
 
         // Create MRU Menu Handlers
         mruMenu = new MruStripMenu( this.menuItemMRU, new MruStripMenu.ClickedHandler( this.MRUMenuClick ), FormMain.registryEntryName );
@@ -421,6 +421,11 @@ public class FormMain : Form
             menuItemPauseSimulation.Checked = isPaused;
             menuItemSingleStepSimulation.Enabled = isPaused;
         }
+    }
+    private void FormMainKeyDownEventHandler( object sender, KeyEventArgs e )
+    {
+        Message keyDown = Message.Create( Handle, 0x100 /* WM_KEYDOWN */, IntPtr.Zero, IntPtr.Zero );
+        e.Handled = ProcessCmdKey( ref keyDown, e.KeyData );
     }
     private void MenuItemPauseSimulationClickEventHandler( object sender, EventArgs e )
     {

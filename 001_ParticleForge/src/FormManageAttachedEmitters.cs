@@ -46,7 +46,12 @@ namespace ParticleForge
             if ( e.NewValue == CheckState.Checked )
                 affector.AttachEmitter( definition.ParticleEmitters[ e.Index ] );
             else
-                affector.DetachEmitter( Array.IndexOf( affector.AttachedEmitterNames, listEmitters.Items[ e.Index ] ) );
+            {
+                // Emitters that share a name share one entry, which the first of them detaches.
+                int index = Array.IndexOf( affector.AttachedEmitterNames, listEmitters.Items[ e.Index ] );
+                if ( index >= 0 )
+                    affector.DetachEmitter( index );
+            }
         }
     }
 }

@@ -51,10 +51,6 @@ namespace GalaxyForge
         }
 
         [System.ComponentModel.Browsable(false)]
-        public GalaxyPosEntity EndPointA { get { return endPointA; } }
-        [System.ComponentModel.Browsable(false)]
-        public GalaxyPosEntity EndPointB { get { return endPointB; } }
-        [System.ComponentModel.Browsable(false)]
         public GalaxyStar StarA { get { return starA; } }
         [System.ComponentModel.Browsable(false)]
         public GalaxyStar StarB { get { return starB; } }

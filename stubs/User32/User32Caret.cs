@@ -1,3 +1,5 @@
+// STAND-IN: user32.dll's caret functions, which have no library under Mono. Named in README.md
+// under "Stand-ins (stubs/)".
 using System;
 using System.Drawing;
 

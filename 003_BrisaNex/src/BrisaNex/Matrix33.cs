@@ -33,10 +33,5 @@ namespace BrisaNex
             *m_UnmanagedMatrix33 = Iron.Matrix33.Identity();
             return this;
         }
-
-        public unsafe Iron.Matrix33* UnmanagedMatrix33
-        {
-            get { return m_UnmanagedMatrix33; }
-        }
     }
 }

@@ -15,6 +15,10 @@ namespace BrisaNex
     /// </summary>
     public class ParticleSimulationDefinitionSystem
     {
+        public ParticleSimulationDefinitionSystem()
+        {
+        }
+
         /// <summary>
         /// A file that can't be read gives a new, empty definition, since the editor goes on with
         /// whatever this returns.

@@ -7,6 +7,10 @@ namespace BrisaNex
     /// </summary>
     public class PipelineEffectSystem
     {
+        public PipelineEffectSystem()
+        {
+        }
+
         public static void ReloadAllPipelineEffects()
         {
             Iron.PipelineEffectSystem.ReloadAll();

@@ -8,6 +8,10 @@ namespace BrisaNex
     /// </summary>
     public class Prim3D
     {
+        public Prim3D()
+        {
+        }
+
         // A drawn sphere is a band of this many segments around and down.
         const int SphereSegments = 16;
 

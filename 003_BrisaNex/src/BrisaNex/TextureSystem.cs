@@ -5,6 +5,10 @@ namespace BrisaNex
     /// </summary>
     public class TextureSystem
     {
+        public TextureSystem()
+        {
+        }
+
         public static bool CheckFullFileNamePathFirst
         {
             set { Iron.TextureSystem.CheckFullFileNamePathFirst = value; }
