@@ -57,10 +57,6 @@ public class FormMain : Form
         menuItemResetSimulation.Click +=new EventHandler( MenuItemResetSimulationClickEventHandler );
         menuItemResetSimulation.ShortcutKeys = Keys.F5;
         menuItemResetSimulation.Image = Forge.Icons.GetImage( IconID.ResetParticleSimulation );
-        // Application.DoEvents skips the shortcut pre-processing of a message loop under Mono, so
-        // key presses come to this form first and are offered to the menus here.
-        KeyPreview = true;
-        KeyDown += new KeyEventHandler( FormMainKeyDownEventHandler );
 
         // Create MRU Menu Handlers
         mruMenu = new MruStripMenu( this.menuItemMRU, new MruStripMenu.ClickedHandler( this.MRUMenuClick ), FormMain.registryEntryName );
@@ -421,11 +417,6 @@ public class FormMain : Form
             menuItemPauseSimulation.Checked = isPaused;
             menuItemSingleStepSimulation.Enabled = isPaused;
         }
-    }
-    private void FormMainKeyDownEventHandler( object sender, KeyEventArgs e )
-    {
-        Message keyDown = Message.Create( Handle, 0x100 /* WM_KEYDOWN */, IntPtr.Zero, IntPtr.Zero );
-        e.Handled = ProcessCmdKey( ref keyDown, e.KeyData );
     }
     private void MenuItemPauseSimulationClickEventHandler( object sender, EventArgs e )
     {
@@ -998,60 +989,17 @@ public class FormMain : Form
         if( args.Length>0 && IsParticleFileName( args[ 0 ] ) )
             formMain.CreateNewSimulation( args[ 0 ] );
 
-        // Main message loop
-        while( formMain.Created )
+        // Main message loop: Application.Run pumps all window messages (menu handlers, drag and
+        // drop and the watched-file timer) and the frame timer runs one frame between them. Run
+        // returns once the form is closed; a form closed after a failed start is not run.
+        if( formMain.Created )
         {
-            // There is no Application.Run, so this call pumps all window messages. Menu handlers,
-            // drag and drop and the watched-file timer all run inside it, between frames. Once the
-            // form is closed, Created goes false and the loop ends.
-            Application.DoEvents();
-            
-            // Get current real time
-            float currentRealTime = TimeSystem.GetRealTimeInSeconds();
-            
-            // Figure out if we need to update simulation - cap ticks to 10 to prevent death spiral!
-            int maximumUpdatesPerIteration = 10;
-            int methodCallCount = 0;
-            // Fixed-step catch-up: each pass owes one tick of game time and moves savedTime
-            // forward by exactly one tick. With a tick of 0.02 s and 0.1 s since savedTime, five
-            // updates run; the test is strict, so exactly one tick's worth of elapsed time runs
-            // nothing yet.
-            while( currentRealTime-formMain.savedTime>TimeSystem.GetGameTimeUpdatePerTick() && methodCallCount<maximumUpdatesPerIteration )
-            {
-                // Advance our save time by amount game time update per tick.
-                formMain.savedTime = formMain.savedTime + TimeSystem.GetGameTimeUpdatePerTick();
-
-                // Check if simulation is paused
-                if ( !formMain.isPaused )
-                {
-                    // Update simulation by one frame
-                    float frameTickTime = TimeSystem.GetGameTimeElapsed( TickThrottleConstants.GetParticleSimulationSystemUpdate() );
-                    // savedTime moves forward even while paused, so unpausing does not replay the
-                    // paused time as a burst of updates.
-                    ParticleSimulationSystem.Update( frameTickTime );
-
-                    // Advance game time for next update
-                    TimeSystem.AdvanceGameTimeTick();
-                }
-                
-                methodCallCount++;
-            }
-            
-            // If we had to call this too many times then reset our save time so we don't get sucked into a death vortex…
-            if ( methodCallCount == maximumUpdatesPerIteration )
-            {
-                // Hitting the cap throws away the rest of the backlog. With a tick of 0.02 s and a
-                // 1 s stall, 50 ticks are owed, 10 run and the other 40 are dropped by moving
-                // savedTime to now.
-                formMain.savedTime = TimeSystem.GetRealTimeInSeconds();
-            }
-
-            // Render selected scene!
-            BrisaNex.Direct3D.Render();
-
-            // Put the thread to sleep if the window is minimized so that it doesn't poop out…
-			if ( formMain.WindowState == FormWindowState.Minimized )
-				System.Threading.Thread.Sleep( 100 );
+            System.Windows.Forms.Timer frameTimer = new System.Windows.Forms.Timer();
+            frameTimer.Interval = 10;
+            frameTimer.Tick += delegate { RunFrame( formMain ); };
+            frameTimer.Start();
+            Application.Run( formMain );
+            frameTimer.Dispose();
         }
 
         // Shutdown engine
@@ -1059,6 +1007,60 @@ public class FormMain : Form
 
         // Terminate variables
         StaticVariables.Terminate();
+    }
+
+    /// <summary>
+    /// One frame of the main loop, called by the frame timer: the simulation's fixed-step updates,
+    /// then the render.
+    /// </summary>
+    private static void RunFrame( FormMain formMain )
+    {
+        // Get current real time
+        float currentRealTime = TimeSystem.GetRealTimeInSeconds();
+        
+        // Figure out if we need to update simulation - cap ticks to 10 to prevent death spiral!
+        int maximumUpdatesPerIteration = 10;
+        int methodCallCount = 0;
+        // Fixed-step catch-up: each pass owes one tick of game time and moves savedTime
+        // forward by exactly one tick. With a tick of 0.02 s and 0.1 s since savedTime, five
+        // updates run; the test is strict, so exactly one tick's worth of elapsed time runs
+        // nothing yet.
+        while( currentRealTime-formMain.savedTime>TimeSystem.GetGameTimeUpdatePerTick() && methodCallCount<maximumUpdatesPerIteration )
+        {
+            // Advance our save time by amount game time update per tick.
+            formMain.savedTime = formMain.savedTime + TimeSystem.GetGameTimeUpdatePerTick();
+
+            // Check if simulation is paused
+            if ( !formMain.isPaused )
+            {
+                // Update simulation by one frame
+                float frameTickTime = TimeSystem.GetGameTimeElapsed( TickThrottleConstants.GetParticleSimulationSystemUpdate() );
+                // savedTime moves forward even while paused, so unpausing does not replay the
+                // paused time as a burst of updates.
+                ParticleSimulationSystem.Update( frameTickTime );
+
+                // Advance game time for next update
+                TimeSystem.AdvanceGameTimeTick();
+            }
+            
+            methodCallCount++;
+        }
+        
+        // If we had to call this too many times then reset our save time so we don't get sucked into a death vortex…
+        if ( methodCallCount == maximumUpdatesPerIteration )
+        {
+            // Hitting the cap throws away the rest of the backlog. With a tick of 0.02 s and a
+            // 1 s stall, 50 ticks are owed, 10 run and the other 40 are dropped by moving
+            // savedTime to now.
+            formMain.savedTime = TimeSystem.GetRealTimeInSeconds();
+        }
+
+        // Render selected scene!
+        BrisaNex.Direct3D.Render();
+
+        // Put the thread to sleep if the window is minimized so that it doesn't poop out…
+		if ( formMain.WindowState == FormWindowState.Minimized )
+			System.Threading.Thread.Sleep( 100 );
     }
 
 #region Handle Drag And Drop
