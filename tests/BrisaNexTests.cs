@@ -125,8 +125,12 @@ namespace Tests
             Assert.Equal(0, ParticleSimulationSystem.GetParticleCount());
             Assert.InRange(controller.TotalTimeElapsed, 2.19f, 2.21f);
             ParticleSimulationSystem.ReleaseParticleSimulation(controller);
+            // After a reset, a removed emitter emits no more.
+            definition.RemoveEmitter(definition.ParticleEmitters[0]);
             ParticleSimulationSystem.CreateParticleSimulation(definition, controller);
             Assert.Equal(0, controller.TotalTimeElapsed);
+            Run(0.5f);
+            Assert.Equal(0, ParticleSimulationSystem.GetParticleCount());
             ParticleSimulationSystem.ReleaseParticleSimulation(controller);
         }
 
@@ -140,41 +144,90 @@ namespace Tests
             ParticleSimulationSystem.ReleaseParticleSimulation(controller);
         }
 
-        // The affector follows its emitter through a rename, and leaves the other emitter alone.
+        // The point in its cone about forward; the sphere on its surface, above its equator when
+        // its latitude stops at 90 degrees; the ring about up at its height, its speeds scaled by
+        // the spawned radius over the max radius and its normal speed along up.
         [Fact]
-        public void DragActsOnlyOnTheEmitterAttachedToIt()
+        public void EmittersSpawnInTheirShapes()
         {
-            ParticleEmitter dragged = AddPointEmitter(10, 10);
-            AddPointEmitter(10, 10);
-            ParticleAffector drag = definition.AddAffector(ParticleAffectorType.Drag);
-            int changes = 0;
-            ParticleAffector.AttachedEmittersChanged = () => changes++;
-            drag.AttachEmitter(dragged);
-            dragged.Name = "renamed";
-            Assert.Equal(new[] { "renamed" }, drag.AttachedEmitterNames);
+            ((ParticleEmitter_Point)AddPointEmitter(1000, 10)).AngleVariance = 30;
+            ParticleEmitter_Sphere sphere = (ParticleEmitter_Sphere)definition.AddEmitter(ParticleEmitterType.Sphere);
+            sphere.SphereRadiusXMax = sphere.SphereRadiusYMax = sphere.SphereRadiusZMax = sphere.SphereRadiusXMin = sphere.SphereRadiusYMin = sphere.SphereRadiusZMin = 2;
+            sphere.SpawnAngleLatitudinalStop = 90;
+            ParticleEmitter_Ring ring = (ParticleEmitter_Ring)definition.AddEmitter(ParticleEmitterType.Ring);
+            ring.RingRadiusXMax = ring.RingRadiusYMax = 10;
+            ring.RingRadiusXMin = ring.RingRadiusYMin = 5;
+            ring.MaxSpawnHeight = ring.MinSpawnHeight = 3;
+            ring.ParticleMaxStartSpeedRingNormal = 1;
+            ring.ScaleStartSpeedsByRadius = true;
+            sphere.EmitRate = ring.EmitRate = 1000;
             ParticleSimulationSystem.CreateParticleSimulation(definition, controller);
-            Run(0.5f);
-            Assert.True(Particles(0)[0].velocity.Length() < 9);
-            Assert.All(Particles(1), p => Assert.Equal(10, p.velocity.Length(), 3));
-            drag.DetachEmitter(0);
-            Assert.Empty(drag.AttachedEmitterNames);
-            Assert.Equal(2, changes);
+            Run(0.05f);
+            Assert.All(Particles(0), p => Assert.InRange(p.velocity.z, 10 * Math.Cos(Math.PI / 6) - 0.001, 10.001));
+            Assert.All(Particles(0), p => Assert.Equal(10, p.velocity.Length(), 3));
+            Assert.Contains(Particles(0), p => p.velocity.z < 10 * Math.Cos(Math.PI / 9));
+            foreach (Iron.Particle p in Particles(1))
+            {
+                Iron.Vector3 spawned = p.position - p.velocity * p.age;
+                Assert.Equal(2, spawned.Length(), 3);
+                Assert.True(spawned.y >= -0.001);
+                Assert.Equal(0, (p.velocity - spawned * 0.5f).Length(), 3);
+            }
+            foreach (Iron.Particle p in Particles(2))
+            {
+                Iron.Vector3 spawned = p.position - p.velocity * p.age;
+                float radius = new Iron.Vector3(spawned.x, 0, spawned.z).Length();
+                Assert.Equal(3, spawned.y, 3);
+                Assert.InRange(radius, 4.999, 10.001);
+                Assert.Equal(radius / 10, new Iron.Vector3(p.velocity.x, 0, p.velocity.z).Length(), 3);
+                Assert.InRange(Math.Abs(p.velocity.y), 0, radius / 10 + 0.001);
+            }
             ParticleSimulationSystem.ReleaseParticleSimulation(controller);
         }
 
+        // One particle for each affector type, half a second after its birth, against the type's
+        // description and the defaults it is given. Each emitter is renamed after its affector is
+        // attached, and no affector touches another's emitter.
         [Fact]
-        public void RemovingAnEmitterRemovesItsParticlesAfterAReset()
+        public void EachAffectorActsOnItsAttachedEmittersParticlesAsDescribed()
         {
-            AddPointEmitter(10, 10);
-            AddPointEmitter(10, 10);
+            foreach (ParticleAffectorType type in Enum.GetValues(typeof(ParticleAffectorType)))
+            {
+                ParticleEmitter emitter = AddPointEmitter(1, 1);
+                emitter.MaxEmitCount = 1;
+                definition.AddAffector(type).AttachEmitter(emitter);
+                emitter.Name = type.ToString();
+            }
+            ParticleAffectorCollection a = definition.ParticleAffectors;
+            definition.ParticleEmitters[1].ParticleStartMass = 2;
+            ((ParticleAffector_Fade)a[2]).FadeOutTime = ((ParticleAffector_Fade)a[2]).FadeInTime = 1;
+            ((ParticleAffector_Fade)a[2]).DoFadeIn = true;
+            ((ParticleAffector_Jitter)a[3]).JitterForce = 2;
+            ((ParticleAffector_LinearBoundedInflate)a[5]).MaxWidth = 3;
+            ((ParticleAffector_LinearBoundedInflate)a[5]).MaxHeight = 5;
+            ((ParticleAffector_LinearForceInDirection)a[6]).MaxForce = ((ParticleAffector_LinearForceInDirection)a[6]).MinForce = 4;
+            ((ParticleAffector_LinearForceToPoint)a[7]).Point.Z = -1;
+            ((ParticleAffector_LinearForceToPoint)a[7]).MaxForce = ((ParticleAffector_LinearForceToPoint)a[7]).MinForce = 4;
+            ((ParticleAffector_LinearInflate)a[8]).WidthInflationRate = 2;
+            ((ParticleAffector_LinearInflate)a[8]).HeightInflationRate = -4;
+            ((ParticleAffector_RotateAboutAxis)a[9]).AngularVelocity = 2 * (float)Math.PI;
+            ((ParticleAffector_RotateAboutAxis)a[9]).AxisOrigin.X = -1;
+            definition.ParticleEmitters[9].ParticleMaxStartLinearSpeed = 0;
             ParticleSimulationSystem.CreateParticleSimulation(definition, controller);
             Run(0.5f);
-            Assert.InRange(ParticleSimulationSystem.GetParticleCount(), 10, 12);
-            ParticleSimulationSystem.ReleaseParticleSimulation(controller);
-            definition.RemoveEmitter(definition.ParticleEmitters[1]);
-            ParticleSimulationSystem.CreateParticleSimulation(definition, controller);
-            Run(0.5f);
-            Assert.InRange(ParticleSimulationSystem.GetParticleCount(), 5, 6);
+            Assert.Equal(0.5, Particles(0)[0].alpha, 0.02); // alpha 1 to 0 over a period of 1
+            Assert.Equal(10 / (1 + 1 * 10 * 0.5 / 2), Particles(1)[0].velocity.z, 3); // dv/dt = -k*v^2/m: v = v0/(1 + k*v0*t/m)
+            Assert.Equal(0.25, Particles(2)[0].alpha, 0.02); // half faded in, half faded out
+            Assert.InRange((Particles(3)[0].velocity - new Iron.Vector3(0, 0, 10)).Length(), 0.001, 2 * 0.5 / 1 + 0.001);
+            Assert.Empty(Particles(4)); // born at the point
+            Assert.Equal(2, Particles(5)[0].width, 0.05); // halfway through its lifetime
+            Assert.Equal(3, Particles(5)[0].height, 0.05);
+            Assert.Equal(0, (Particles(6)[0].velocity - new Iron.Vector3(0, 4 * 0.5f, 10)).Length(), 3);
+            Assert.Equal(0, (Particles(7)[0].velocity - new Iron.Vector3(0, 0, 10 - 4 * 0.5f)).Length(), 3);
+            Assert.Equal(2, Particles(8)[0].width, 3);
+            Assert.Equal(0, Particles(8)[0].height, 3);
+            Assert.Equal(0, (Particles(9)[0].position - new Iron.Vector3(-2, 0, 0)).Length(), 3); // half a turn about the axis through (-1, 0, 0)
+            Assert.Equal(1.5, Particles(10)[0].width, 0.05); // 1 to 2 over a period of 1
             ParticleSimulationSystem.ReleaseParticleSimulation(controller);
         }
 

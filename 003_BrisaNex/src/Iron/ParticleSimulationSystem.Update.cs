@@ -109,18 +109,21 @@ namespace Iron
             }
             else
             {
-                // Around the ring in the right-up plane, at random or stepping through the angle
-                // range each loop of the given count; out along the plane or along its normal.
+                // Around the ring in the right-forward plane about up, at random or stepping through
+                // the angle range each loop of the given count, at a height along up; out along the
+                // plane or along its normal, up.
                 ParticleEmitter_Ring* r = ( ParticleEmitter_Ring* )e;
                 int loop = Math.Max( 1, r->_nonRandomSpawnLoopEmittedParticleCount );
                 float angle = r->_isSpawnAngleRandom ? Random( r->_spawnAngleStart, r->_spawnAngleStop ) : r->_spawnAngleStart + ( r->_spawnAngleStop - r->_spawnAngleStart ) * ( index % loop ) / loop;
                 float radiusX = Random( r->_radiusXMin, r->_radiusXMax ), radiusY = Random( r->_radiusYMin, r->_radiusYMax );
-                Vector3 radial = o.right * ( float )Math.Cos( angle ) + o.up * ( float )Math.Sin( angle );
-                Vector3 tangent = o.up * ( float )Math.Cos( angle ) - o.right * ( float )Math.Sin( angle );
-                position = o.right * ( ( float )Math.Cos( angle ) * radiusX ) + o.up * ( ( float )Math.Sin( angle ) * radiusY ) + o.forward * Random( r->_minSpawnHeight, r->_maxSpawnHeight );
-                velocity = ( r->_spawnDirectionIsParallelToPlane ? radial : o.forward ) * speed + tangent * Random( -r->_particleMaxStartSpeedTangential, r->_particleMaxStartSpeedTangential ) + o.forward * Random( -r->_particleMaxStartSpeedRingNormal, r->_particleMaxStartSpeedRingNormal );
+                Vector3 radial = o.right * ( float )Math.Cos( angle ) + o.forward * ( float )Math.Sin( angle );
+                Vector3 tangent = o.forward * ( float )Math.Cos( angle ) - o.right * ( float )Math.Sin( angle );
+                Vector3 around = o.right * ( ( float )Math.Cos( angle ) * radiusX ) + o.forward * ( ( float )Math.Sin( angle ) * radiusY );
+                position = around + o.up * Random( r->_minSpawnHeight, r->_maxSpawnHeight );
+                velocity = ( r->_spawnDirectionIsParallelToPlane ? radial : o.up ) * speed + tangent * Random( -r->_particleMaxStartSpeedTangential, r->_particleMaxStartSpeedTangential ) + o.up * Random( -r->_particleMaxStartSpeedRingNormal, r->_particleMaxStartSpeedRingNormal );
+                // The spawned radius over the max radius at the same angle.
                 if ( r->_scaleStartSpeedsByRadius )
-                    velocity = velocity * ( ( radiusX + radiusY ) / 2 );
+                    velocity = velocity * ( around.Length() / ( o.right * ( ( float )Math.Cos( angle ) * r->_radiusXMax ) + o.forward * ( ( float )Math.Sin( angle ) * r->_radiusYMax ) ).Length() );
             }
             return new Particle
             {
@@ -176,7 +179,9 @@ namespace Iron
                     break;
                 }
                 case 1:
-                    p.velocity = p.velocity * ( 1 - Math.Min( 1, ( ( ParticleAffector_Drag* )a )->DragCoefficient * t ) );
+                    // a = -k*v^2/m taken exactly over the step: 1/|v| grows by k*t/m, so the speed
+                    // falls towards zero and never reverses.
+                    p.velocity = p.velocity * ( 1 / ( 1 + ( ( ParticleAffector_Drag* )a )->DragCoefficient * p.velocity.Length() * t / p.mass ) );
                     break;
                 case 2:
                 {
