@@ -231,6 +231,23 @@ namespace Tests
             ParticleSimulationSystem.ReleaseParticleSimulation(controller);
         }
 
+        // The wheel zooms in as FormViewport has it, no nearer than the minimum distance it sets.
+        [Fact]
+        public unsafe void ZoomStopsAtTheMinimumDistance()
+        {
+            GalaxyCamera camera = new GalaxyCamera();
+            CameraController cameraController = new CameraController(camera);
+            cameraController.MinDistanceToTarget = 1.0f;
+            cameraController.DistanceToTarget = 10.0f;
+            for (int i = 0; i < 25; i++)
+                cameraController.Zoom(true, 1.0f);
+            cameraController.Update();
+            Assert.Equal(1, camera.UnmanagedCamera->m_Basis.m_position.Length(), 4);
+            cameraController.Zoom(false, 1.0f);
+            cameraController.Update();
+            Assert.Equal(1 / 0.9, camera.UnmanagedCamera->m_Basis.m_position.Length(), 4);
+        }
+
         // New items get their type's default name; copies take every field; lists stop at capacity.
         [Fact]
         public void DefinitionAddsCopiesAndStopsAtCapacity()

@@ -38,12 +38,13 @@ namespace BrisaNex
         }
 
         /// <summary>
-        /// The assigned value is not stored or forwarded anywhere.
+        /// Write-only; the native controller keeps it, and Zoom goes no nearer the target.
         /// </summary>
-        public float MinDistanceToTarget
+        public unsafe float MinDistanceToTarget
         {
             set
             {
+                m_UnmanagedCameraController->SetMinDistanceToTarget(value);
             }
         }
 

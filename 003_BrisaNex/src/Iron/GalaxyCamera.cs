@@ -26,7 +26,7 @@ namespace Iron
     {
         GalaxyCamera* m_Camera;
         Vector3 m_Target;
-        float m_Yaw, m_Pitch, m_Roll, m_DistanceToTarget;
+        float m_Yaw, m_Pitch, m_Roll, m_DistanceToTarget, m_MinDistanceToTarget;
 
         // Each zoom step moves the camera this fraction of the way to the target.
         const float ZoomStep = 0.1f;
@@ -63,9 +63,17 @@ namespace Iron
             m_DistanceToTarget = distanceToTarget;
         }
 
+        public void SetMinDistanceToTarget( float minDistanceToTarget )
+        {
+            m_MinDistanceToTarget = minDistanceToTarget;
+        }
+
+        /// <summary>
+        /// Zooming in stops at the minimum distance.
+        /// </summary>
         public void Zoom( bool zoomIn, float zoomSpeedScalar )
         {
-            m_DistanceToTarget *= zoomIn ? 1 - ZoomStep * zoomSpeedScalar : 1 / ( 1 - ZoomStep * zoomSpeedScalar );
+            m_DistanceToTarget = Math.Max( m_MinDistanceToTarget, m_DistanceToTarget * ( zoomIn ? 1 - ZoomStep * zoomSpeedScalar : 1 / ( 1 - ZoomStep * zoomSpeedScalar ) ) );
         }
 
         public void Zoom( bool zoomIn )
