@@ -101,7 +101,18 @@ public class FormMain : Form
         dlg.Filter = "Galaxy File (*.galaxy)|*.galaxy";
         dlg.Title = "Open Galaxy";
         if ( dlg.ShowDialog() == DialogResult.OK )
-            galaxyTemplate.Load( dlg.FileName );
+        {
+            // A file that cannot be read leaves the galaxy as it was, or as far as it was read
+            // when the fault shows only while copying it in; the program goes on either way.
+            try
+            {
+                galaxyTemplate.Load( dlg.FileName );
+            }
+            catch ( Exception ex )
+            {
+                MessageBox.Show( ex.Message, "Open Galaxy" );
+            }
+        }
         dlg.Dispose();
     }
     private void MenuItemSaveClickEventHandler( object sender, EventArgs e )

@@ -1305,23 +1305,28 @@ namespace GalaxyForge
             this.ignoreGalaxyChanges = true;
             this.ignoreEntityChanges = true;
 
-            // false keeps Reset from adding the default star and two players on top of the loaded
-            // ones.
-            this.Reset(false);
-            this.CopyPropertiesFromScenario(scenarioToLoad);
-            this.CopyPlayersFromScenario(scenarioToLoad);
-            // Players are loaded before stars so that planet owners read from the file name
-            // players that already exist.
-            this.CopyStarsFromScenario(scenarioToLoad);
-            this.CopyTemplatesFromScenario(scenarioToLoad);
+            try
+            {
+                // false keeps Reset from adding the default star and two players on top of the loaded
+                // ones.
+                this.Reset(false);
+                this.CopyPropertiesFromScenario(scenarioToLoad);
+                this.CopyPlayersFromScenario(scenarioToLoad);
+                // Players are loaded before stars so that planet owners read from the file name
+                // players that already exist.
+                this.CopyStarsFromScenario(scenarioToLoad);
+                this.CopyTemplatesFromScenario(scenarioToLoad);
+            }
+            finally
+            {
+                // Also when a step above throws, so the template goes on reporting changes and
+                // fixing bounds with what was read before the throw, under no file name.
+                this.ignoreGalaxyChanges = false;
+                this.ignoreEntityChanges = false;
 
-            // If any step above throws, both flags stay true and the template stops reporting
-            // changes and stops fixing bounds.
-            this.ignoreGalaxyChanges = false;
-            this.ignoreEntityChanges = false;
-
-            // One full notification replaces all the change events suppressed during loading.
-            this.OnAllChanged();
+                // One full notification replaces all the change events suppressed during loading.
+                this.OnAllChanged();
+            }
 
             this.lastUsedFileName = fileName;
         }
