@@ -24,7 +24,9 @@ namespace Tests
             template.Players[1].TeamIndex = 1;
             template.IsBrowsable = false;
             template.BrowseDescription = "Two stars";
-            template.ArtifactDensity = 20;
+            // 0.53 is stored slightly under the fraction, so it must be rounded back to 53.
+            template.ArtifactDensity = 53;
+            template.PlanetBonusDensity = 53;
             template.HomePlanetsArtifact = 7;
             template.RecommendedGameTypes = new GalaxyScenarioGameType[] { new GalaxyScenarioGameType { Name = "1v1" } };
             string file = Path.GetTempFileName(), again = Path.GetTempFileName();
@@ -40,7 +42,7 @@ namespace Tests
             Assert.Equal("NewPlayer1", loaded.Stars[1].Planets[0].Owner);
             Assert.Equal(1, loaded.Players[1].TeamIndex);
             Assert.Equal("Militia", loaded.Templates[0].Name);
-            Assert.Equal(20, loaded.ArtifactDensity);
+            Assert.Equal(53, loaded.ArtifactDensity);
         }
 
         [Fact]

@@ -1144,10 +1144,10 @@ namespace GalaxyForge
             this.GalaxyWidth = scenario.GalaxyWidth;
             this.GalaxyHeight = scenario.GalaxyHeight;
             this.IsFirstCapitalShipIsFlagship = scenario.IsFirstCapitalShipIsFlagship;
-            // The cast truncates rather than rounds, so a stored float slightly under the exact
-            // fraction (say 0.149999) comes back as 14 instead of 15.
-            this.ArtifactDensity = (int)(scenario.PlanetArtifactDensity*100);
-            this.PlanetBonusDensity = (int)(scenario.PlanetBonusDensity*100);
+            // Rounded to the nearest percentage, as a stored float can lie slightly under the
+            // exact fraction: 0.53 times 100 gives 52.99999, which comes back as 53.
+            this.ArtifactDensity = (int)Math.Round(scenario.PlanetArtifactDensity*100);
+            this.PlanetBonusDensity = (int)Math.Round(scenario.PlanetBonusDensity*100);
             this.MetersPerGalaxyUnit = scenario.MetersPerGalaxyUnit;
             // The setter raises any value below 0.2 to 0.2, so a smaller zoom stored in a file is
             // not kept.
