@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GalaxyForge;
 using Ironclad.Archive;
@@ -101,6 +104,50 @@ namespace Tests
             Assert.Equal(new GalaxyEntity[] { starB }, template.Entities);
             Assert.Equal(new GalaxyPosEntity[] { starB }, template.PosEntities);
             Assert.Empty(template.InterstarConnections);
+        }
+    }
+
+    public class GalaxyFormTests
+    {
+        static T Field<T>(FormMain main, string name)
+        {
+            return (T)typeof(FormMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+        }
+
+        static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        // The Item Templates tab: the planet's check box and checked list set its items, and a
+        // rename reaches the planets that use the template.
+        [Fact]
+        public void ItemTemplatesTabSetsAPlanetsItemsAndRenamesTemplates()
+        {
+            FormMain main = new FormMain();
+            GalaxyTemplate template = GalaxyCanvas.GetGalaxyTemplate();
+            CheckBox useDefault = Field<CheckBox>(main, "checkBoxUseDefaultTemplate");
+            CheckedListBox planetTemplates = Field<CheckedListBox>(main, "checkedListBoxPlanetTemplates");
+            template.AddTemplate("Militia");
+            template.AddTemplate("Pirates");
+            template.SelectedEntity = template.Stars[0].Planets[0];
+            Click(useDefault);
+            planetTemplates.SetItemChecked(0, true);
+            planetTemplates.SetItemChecked(1, true);
+            planetTemplates.SetItemChecked(1, false);
+            Field<ListBox>(main, "listBoxTemplates").SelectedIndex = 0;
+            Field<TextBox>(main, "textBoxTemplateName").Text = "Guards";
+            Click(Field<Button>(main, "buttonRenameTemplate"));
+
+            string file = Path.GetTempFileName();
+            template.Save(file);
+            template.Load(file);
+            template.SelectedEntity = template.Stars[0].Planets[0];
+
+            Assert.Equal(new[] { "Guards" }, template.Stars[0].Planets[0].ItemsTemplate.SubTemplates);
+            Assert.False(useDefault.Checked);
+            Assert.Equal(new[] { "Guards" }, planetTemplates.CheckedItems.Cast<string>());
+            main.Dispose();
         }
     }
 

@@ -43,6 +43,8 @@ public class FormMain : Form
         listBoxPlayers.SelectedIndexChanged +=new EventHandler( ListBoxPlayersSelectedIndexChangedEventHandler );
         buttonAddTemplate.Click +=new EventHandler( ButtonAddTemplateClickEventHandler );
         buttonRemoveTemplate.Click +=new EventHandler( ButtonRemoveTemplateClickEventHandler );
+        buttonRenameTemplate.Click +=new EventHandler( ButtonRenameTemplateClickEventHandler );
+        checkBoxUseDefaultTemplate.Click +=new EventHandler( CheckBoxUseDefaultTemplateClickEventHandler );
         // The zoom raises no template change, so the canvas is refit after every galaxy edit.
         propertyGridGalaxy.PropertyValueChanged +=new PropertyValueChangedEventHandler( PropertyGridGalaxyPropertyValueChangedEventHandler );
     }
@@ -55,6 +57,7 @@ public class FormMain : Form
             propertyGridEntity.SelectedObject = galaxyTemplate.SelectedEntity;
             if ( galaxyTemplate.SelectedEntity != null )
                 tabControl.SelectedTab = tabPageEntity;
+            RefreshLists();
         }
         else
         {
@@ -81,9 +84,22 @@ public class FormMain : Form
         listBoxPlayers.SelectedItem = selectedPlayer;
         propertyGridPlayer.SelectedObject = listBoxPlayers.SelectedItem;
 
+        // The check box and the checked list show the selected planet's items, and are off
+        // when no planet is selected.
+        GalaxyPlanet planet = galaxyTemplate.SelectedEntity as GalaxyPlanet;
+        checkBoxUseDefaultTemplate.Enabled = checkedListBoxPlanetTemplates.Enabled = planet != null;
+        checkBoxUseDefaultTemplate.Checked = planet != null && planet.UseDefaultTemplate;
+        // The list's handler is attached here, once the list is filled, so checking the planet's
+        // own sub-templates while filling adds none of them again.
+        checkedListBoxPlanetTemplates.ItemCheck -=new ItemCheckEventHandler( CheckedListBoxPlanetTemplatesItemCheckEventHandler );
         listBoxTemplates.Items.Clear();
+        checkedListBoxPlanetTemplates.Items.Clear();
         foreach ( Ironclad.Galaxy.GalaxyScenarioPlanetItemsTemplate template in galaxyTemplate.Templates )
+        {
             listBoxTemplates.Items.Add( template.Name );
+            checkedListBoxPlanetTemplates.Items.Add( template.Name, planet != null && Array.IndexOf( planet.ItemsTemplate.SubTemplates, template.Name ) >= 0 );
+        }
+        checkedListBoxPlanetTemplates.ItemCheck +=new ItemCheckEventHandler( CheckedListBoxPlanetTemplatesItemCheckEventHandler );
     }
     #endregion
 
@@ -185,6 +201,26 @@ public class FormMain : Form
             galaxyTemplate.HandleTemplateRemoved( ( string )listBoxTemplates.SelectedItem );
         RefreshLists();
     }
+    private void ButtonRenameTemplateClickEventHandler( object sender, EventArgs e )
+    {
+        // The planets that use the template are given the new name too.
+        if ( listBoxTemplates.SelectedItem != null )
+            galaxyTemplate.HandleTemplateNameChanged( ( string )listBoxTemplates.SelectedItem, textBoxTemplateName.Text );
+        RefreshLists();
+    }
+    private void CheckBoxUseDefaultTemplateClickEventHandler( object sender, EventArgs e )
+    {
+        ( ( GalaxyPlanet )galaxyTemplate.SelectedEntity ).UseDefaultTemplate = checkBoxUseDefaultTemplate.Checked;
+    }
+    private void CheckedListBoxPlanetTemplatesItemCheckEventHandler( object sender, ItemCheckEventArgs e )
+    {
+        GalaxyPlanet planet = ( GalaxyPlanet )galaxyTemplate.SelectedEntity;
+        string name = ( string )checkedListBoxPlanetTemplates.Items[e.Index];
+        if ( e.NewValue == CheckState.Checked )
+            planet.ItemsTemplate.AddSubTemplate( name );
+        else
+            planet.ItemsTemplate.RemoveSubTemplate( name );
+    }
     private void PropertyGridGalaxyPropertyValueChangedEventHandler( object s, PropertyValueChangedEventArgs e )
     {
         canvas.RefreshView();
@@ -225,6 +261,9 @@ public class FormMain : Form
         this.textBoxTemplateName = new TextBox();
         this.buttonAddTemplate = new Button();
         this.buttonRemoveTemplate = new Button();
+        this.buttonRenameTemplate = new Button();
+        this.checkBoxUseDefaultTemplate = new CheckBox();
+        this.checkedListBoxPlanetTemplates = new CheckedListBox();
         this.statusStrip = new StatusStrip();
         // 
         // mainMenu
@@ -260,7 +299,14 @@ public class FormMain : Form
         this.buttonAddTemplate.Dock = DockStyle.Top;
         this.buttonRemoveTemplate.Text = "Remove Selected Template";
         this.buttonRemoveTemplate.Dock = DockStyle.Bottom;
-        this.tabPageTemplates.Controls.AddRange( new Control[] { this.listBoxTemplates, this.buttonRemoveTemplate, this.buttonAddTemplate, this.textBoxTemplateName } );
+        this.buttonRenameTemplate.Text = "Rename Selected Template To Name Above";
+        this.buttonRenameTemplate.Dock = DockStyle.Top;
+        this.checkBoxUseDefaultTemplate.Text = "Selected Planet: Use Default Template";
+        this.checkBoxUseDefaultTemplate.Dock = DockStyle.Bottom;
+        this.checkedListBoxPlanetTemplates.CheckOnClick = true;
+        this.checkedListBoxPlanetTemplates.Dock = DockStyle.Bottom;
+        this.tabPageTemplates.Controls.AddRange( new Control[] { this.listBoxTemplates, this.buttonRemoveTemplate, this.checkBoxUseDefaultTemplate,
+            this.checkedListBoxPlanetTemplates, this.buttonRenameTemplate, this.buttonAddTemplate, this.textBoxTemplateName } );
         this.tabControl.TabPages.AddRange( new TabPage[] { this.tabPageGalaxy, this.tabPageEntity, this.tabPagePlayers, this.tabPageTemplates } );
         this.tabControl.Dock = DockStyle.Fill;
         // 
@@ -326,6 +372,9 @@ public class FormMain : Form
     private TextBox textBoxTemplateName;
     private Button buttonAddTemplate;
     private Button buttonRemoveTemplate;
+    private Button buttonRenameTemplate;
+    private CheckBox checkBoxUseDefaultTemplate;
+    private CheckedListBox checkedListBoxPlanetTemplates;
     private StatusStrip statusStrip;
     #endregion
 }
