@@ -49,6 +49,19 @@ namespace Tests
         }
 
         [Fact]
+        public void PlayerCannotTakeAnotherPlayersName()
+        {
+            GalaxyTemplate template = new GalaxyTemplate();
+            GalaxyPlayer player = template.Players[1];
+
+            Assert.Throws<ArgumentException>(() => player.DesignName = "NewPlayer0");
+            Assert.Equal("NewPlayer1", player.DesignName);
+            template.RemovePlayer(template.Players[0]);
+            player.DesignName = "Red";
+            Assert.Equal("Red", template.Stars[0].Planets[1].Owner);
+        }
+
+        [Fact]
         public void RandomGalaxyOpensAsTheSameStarsAndPlanetsForTheSameSeed()
         {
             GalaxyScenario random = new GalaxyScenario { IsRandom = true, RandomStarCount = 3, RandomPlanetsPerStar = 4, RandomStarRadius = 50, GalaxyWidth = 600, GalaxyHeight = 400, PixelsPerGalaxyUnit = 1 };

@@ -71,6 +71,8 @@ public class FormMain : Form
     }
     private void HandlePlayerChanged( GalaxyPlayer player, GalaxyPlayerChangeType changeType )
     {
+        if ( changeType == GalaxyPlayerChangeType.NameRefused )
+            MessageBox.Show( "Another player already has that name, so " + player.DesignName + " keeps its name.", "Players" );
         // A rename moves the planets' owners silently, so their captions are painted again.
         RefreshLists();
         canvas.Invalidate();

@@ -50,6 +50,15 @@ namespace GalaxyForge
             get { return designName; }
             set
             {
+                // Owners are kept by name, so a name another player has is refused and the old name
+                // stays. Listeners hear of it first, as Mono's property grid drops the exception
+                // without showing it.
+                GalaxyPlayer other = galaxyTemplate.GetPlayer(value);
+                if (other != null && other != this)
+                {
+                    galaxyTemplate.HandlePlayerChanged(this, GalaxyPlayerChangeType.NameRefused);
+                    throw new System.ArgumentException("Another player is already named '" + value + "'.");
+                }
                 // The planets owned under the old name are moved to the new one.
                 string oldName = designName;
                 designName = value;
