@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GalaxyForge;
 using Ironclad.Archive;
@@ -24,7 +27,9 @@ namespace Tests
             template.Players[1].TeamIndex = 1;
             template.IsBrowsable = false;
             template.BrowseDescription = "Two stars";
-            template.ArtifactDensity = 20;
+            // 0.53 is stored slightly under the fraction, so it must be rounded back to 53.
+            template.ArtifactDensity = 53;
+            template.PlanetBonusDensity = 53;
             template.HomePlanetsArtifact = 7;
             template.RecommendedGameTypes = new GalaxyScenarioGameType[] { new GalaxyScenarioGameType { Name = "1v1" } };
             string file = Path.GetTempFileName(), again = Path.GetTempFileName();
@@ -40,7 +45,20 @@ namespace Tests
             Assert.Equal("NewPlayer1", loaded.Stars[1].Planets[0].Owner);
             Assert.Equal(1, loaded.Players[1].TeamIndex);
             Assert.Equal("Militia", loaded.Templates[0].Name);
-            Assert.Equal(20, loaded.ArtifactDensity);
+            Assert.Equal(53, loaded.ArtifactDensity);
+        }
+
+        [Fact]
+        public void PlayerCannotTakeAnotherPlayersName()
+        {
+            GalaxyTemplate template = new GalaxyTemplate();
+            GalaxyPlayer player = template.Players[1];
+
+            Assert.Throws<ArgumentException>(() => player.DesignName = "NewPlayer0");
+            Assert.Equal("NewPlayer1", player.DesignName);
+            template.RemovePlayer(template.Players[0]);
+            player.DesignName = "Red";
+            Assert.Equal("Red", template.Stars[0].Planets[1].Owner);
         }
 
         [Fact]
@@ -99,6 +117,50 @@ namespace Tests
             Assert.Equal(new GalaxyEntity[] { starB }, template.Entities);
             Assert.Equal(new GalaxyPosEntity[] { starB }, template.PosEntities);
             Assert.Empty(template.InterstarConnections);
+        }
+    }
+
+    public class GalaxyFormTests
+    {
+        static T Field<T>(FormMain main, string name)
+        {
+            return (T)typeof(FormMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+        }
+
+        static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        // The Item Templates tab: the planet's check box and checked list set its items, and a
+        // rename reaches the planets that use the template.
+        [Fact]
+        public void ItemTemplatesTabSetsAPlanetsItemsAndRenamesTemplates()
+        {
+            FormMain main = new FormMain();
+            GalaxyTemplate template = GalaxyCanvas.GetGalaxyTemplate();
+            CheckBox useDefault = Field<CheckBox>(main, "checkBoxUseDefaultTemplate");
+            CheckedListBox planetTemplates = Field<CheckedListBox>(main, "checkedListBoxPlanetTemplates");
+            template.AddTemplate("Militia");
+            template.AddTemplate("Pirates");
+            template.SelectedEntity = template.Stars[0].Planets[0];
+            Click(useDefault);
+            planetTemplates.SetItemChecked(0, true);
+            planetTemplates.SetItemChecked(1, true);
+            planetTemplates.SetItemChecked(1, false);
+            Field<ListBox>(main, "listBoxTemplates").SelectedIndex = 0;
+            Field<TextBox>(main, "textBoxTemplateName").Text = "Guards";
+            Click(Field<Button>(main, "buttonRenameTemplate"));
+
+            string file = Path.GetTempFileName();
+            template.Save(file);
+            template.Load(file);
+            template.SelectedEntity = template.Stars[0].Planets[0];
+
+            Assert.Equal(new[] { "Guards" }, template.Stars[0].Planets[0].ItemsTemplate.SubTemplates);
+            Assert.False(useDefault.Checked);
+            Assert.Equal(new[] { "Guards" }, planetTemplates.CheckedItems.Cast<string>());
+            main.Dispose();
         }
     }
 

@@ -1144,10 +1144,10 @@ namespace GalaxyForge
             this.GalaxyWidth = scenario.GalaxyWidth;
             this.GalaxyHeight = scenario.GalaxyHeight;
             this.IsFirstCapitalShipIsFlagship = scenario.IsFirstCapitalShipIsFlagship;
-            // The cast truncates rather than rounds, so a stored float slightly under the exact
-            // fraction (say 0.149999) comes back as 14 instead of 15.
-            this.ArtifactDensity = (int)(scenario.PlanetArtifactDensity*100);
-            this.PlanetBonusDensity = (int)(scenario.PlanetBonusDensity*100);
+            // Rounded to the nearest percentage, as a stored float can lie slightly under the
+            // exact fraction: 0.53 times 100 gives 52.99999, which comes back as 53.
+            this.ArtifactDensity = (int)Math.Round(scenario.PlanetArtifactDensity*100);
+            this.PlanetBonusDensity = (int)Math.Round(scenario.PlanetBonusDensity*100);
             this.MetersPerGalaxyUnit = scenario.MetersPerGalaxyUnit;
             // The setter raises any value below 0.2 to 0.2, so a smaller zoom stored in a file is
             // not kept.
@@ -1305,23 +1305,28 @@ namespace GalaxyForge
             this.ignoreGalaxyChanges = true;
             this.ignoreEntityChanges = true;
 
-            // false keeps Reset from adding the default star and two players on top of the loaded
-            // ones.
-            this.Reset(false);
-            this.CopyPropertiesFromScenario(scenarioToLoad);
-            this.CopyPlayersFromScenario(scenarioToLoad);
-            // Players are loaded before stars so that planet owners read from the file name
-            // players that already exist.
-            this.CopyStarsFromScenario(scenarioToLoad);
-            this.CopyTemplatesFromScenario(scenarioToLoad);
+            try
+            {
+                // false keeps Reset from adding the default star and two players on top of the loaded
+                // ones.
+                this.Reset(false);
+                this.CopyPropertiesFromScenario(scenarioToLoad);
+                this.CopyPlayersFromScenario(scenarioToLoad);
+                // Players are loaded before stars so that planet owners read from the file name
+                // players that already exist.
+                this.CopyStarsFromScenario(scenarioToLoad);
+                this.CopyTemplatesFromScenario(scenarioToLoad);
+            }
+            finally
+            {
+                // Also when a step above throws, so the template goes on reporting changes and
+                // fixing bounds with what was read before the throw, under no file name.
+                this.ignoreGalaxyChanges = false;
+                this.ignoreEntityChanges = false;
 
-            // If any step above throws, both flags stay true and the template stops reporting
-            // changes and stops fixing bounds.
-            this.ignoreGalaxyChanges = false;
-            this.ignoreEntityChanges = false;
-
-            // One full notification replaces all the change events suppressed during loading.
-            this.OnAllChanged();
+                // One full notification replaces all the change events suppressed during loading.
+                this.OnAllChanged();
+            }
 
             this.lastUsedFileName = fileName;
         }
