@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Forge;
@@ -88,6 +89,46 @@ namespace Tests
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        // Keys reach the control as the message loop hands them on: a key down goes to
+        // ProcessCmdKey and, when that leaves it, to OnKeyDown; a typed char goes to OnKeyPress.
+        static void Press(TextControl text, Keys keyData)
+        {
+            object[] args = { new Message(), keyData };
+            if (!(bool)typeof(TextControl).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(text, args))
+                typeof(TextControl).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(text, new object[] { new KeyEventArgs(keyData) });
+        }
+
+        static void Type(TextControl text, string chars)
+        {
+            foreach (char c in chars)
+                typeof(TextControl).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(text, new object[] { new KeyPressEventArgs(c) });
+        }
+
+        [Fact]
+        public void TextControlTakesTypedKeysAtTheCaret()
+        {
+            using (Form form = new Form())
+            {
+                TextControl text = new TextControl();
+                text.Dock = DockStyle.Fill;
+                text.AddLines(new[] { "ab" });
+                form.Controls.Add(text);
+                form.Show();
+                Assert.True(text.Focus());
+
+                Type(text, "xy");
+                Press(text, Keys.Return);
+                Type(text, "cd");
+                Press(text, Keys.Back);
+                Press(text, Keys.Left | Keys.Shift);
+
+                Assert.Equal(new[] { "xy", "cab" }, Enumerable.Range(0, text.Lines.Count).Select(i => text.Lines[i].Text));
+                Assert.Equal(new TextControl.CharCoordinate(0, 1), text.Caret);
+                Assert.Equal(new TextControl.CharCoordinate(0, 1), text.SelectBegin);
+                Assert.Equal(new TextControl.CharCoordinate(1, 1), text.SelectEnd);
             }
         }
     }

@@ -118,6 +118,46 @@ namespace Tests
             Assert.Equal(new GalaxyPosEntity[] { starB }, template.PosEntities);
             Assert.Empty(template.InterstarConnections);
         }
+
+        // The default galaxy is 300 wide; a star at X 400 with the default radius of 100 widens it to 500.
+        [Fact]
+        public void FlipMirrorsStarsAcrossTheWidthAndPlanetsAboutTheirStar()
+        {
+            GalaxyTemplate template = new GalaxyTemplate();
+            GalaxyStar star = template.AddStar("Yellow", new Point(400, 150));
+            GalaxyPlanet planet = template.AddPlanet("Terran", new Point(420, 170), star);
+            Point[] before = template.PosEntities.Select(entity => entity.Position).ToArray();
+
+            template.FlipMap();
+            Assert.Equal(new Point((int)template.GalaxyWidth - 400, 150), star.Position);
+            Assert.Equal(new Point(star.Position.X - 20, 170), planet.Position);
+            template.FlipMap();
+            Assert.Equal(before, template.PosEntities.Select(entity => entity.Position));
+        }
+
+        [Fact]
+        public void GalaxyFileThatCannotBeReadThrowsAndTheGalaxyGoesOnReportingChanges()
+        {
+            GalaxyTemplate template = new GalaxyTemplate();
+            template.AddConnection(template.Stars[0].Planets[0], template.AddStar("Yellow", new Point(400, 150)));
+            string file = Path.GetTempFileName(), broken = Path.GetTempFileName(), again = Path.GetTempFileName();
+            template.Save(file);
+            string[] lines = File.ReadAllLines(file);
+
+            File.WriteAllLines(broken, lines.Where(line => !line.StartsWith("galaxyWidth ")));
+            Assert.Throws<InvalidDataException>(() => template.Load(broken));
+            template.Save(again);
+            Assert.Equal(File.ReadAllText(file), File.ReadAllText(again));
+
+            File.WriteAllLines(broken, lines.Select(line => line == "starIndexB 1" ? "starIndexB 5" : line));
+            Assert.Throws<ArgumentOutOfRangeException>(() => template.Load(broken));
+            int templateChanges = 0, entityChanges = 0;
+            template.onTemplateChanged += delegate { ++templateChanges; };
+            template.onEntityChanged += delegate { ++entityChanges; };
+            template.Stars[1].Position = new Point(300, 150);
+            Assert.NotEqual(0, templateChanges);
+            Assert.NotEqual(0, entityChanges);
+        }
     }
 
     public class GalaxyFormTests

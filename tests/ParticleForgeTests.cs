@@ -24,6 +24,11 @@ namespace Tests
             return typeof(FormMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, args);
         }
 
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
         // Starts the program as Main does, hands its tree to the test, then shuts down and lets go
         // of the static handlers the program set.
         static void WithProgram(Action<FormMain, FormSimTree, TreeView> test)
@@ -127,6 +132,26 @@ namespace Tests
                 list.SetItemChecked(1, false);
                 Assert.Empty(affector.AttachedEmitterNames);
             }
+        }
+
+        [Fact]
+        public void PauseEnablesSingleStepWhichAdvancesOneTickAndResetGoesBackToZero()
+        {
+            WithProgram((main, simTree, tree) =>
+            {
+                ToolStripMenuItem pause = Field<ToolStripMenuItem>(main, "menuItemPauseSimulation");
+                ToolStripMenuItem singleStep = Field<ToolStripMenuItem>(main, "menuItemSingleStepSimulation");
+                ParticleSimulation.Controller controller = Field<ParticleSimulation.Controller>(Field<FormViewport>(main, "formViewport"), "particleSimulationController");
+                Assert.False(singleStep.Enabled);
+
+                pause.PerformClick();
+                Assert.True(pause.Checked);
+                Assert.True(singleStep.Enabled);
+                singleStep.PerformClick();
+                Assert.Equal(TimeSystem.GetGameTimeUpdatePerTick(), controller.TotalTimeElapsed);
+                Field<ToolStripMenuItem>(main, "menuItemResetSimulation").PerformClick();
+                Assert.Equal(0, controller.TotalTimeElapsed);
+            });
         }
 
         [Fact]
