@@ -313,6 +313,13 @@ public class FormMain : Form
 
     private void CreateNewSimulation( string fileName )
     {
+        bool bReplacing = particleSimulationDefinition != null;
+        if ( bReplacing )
+        {
+            formViewport.ReleaseSimulationPreview();
+            particleSimulationDefinition.ShutDown();
+        }
+
         if ( fileName == "" )
         {
             particleSimulationDefinition = new BrisaNex.ParticleSimulation.Definition();
@@ -321,6 +328,9 @@ public class FormMain : Form
         {
             particleSimulationDefinition = BrisaNex.ParticleSimulationDefinitionSystem.LoadDefinition( fileName );
         }
+
+        if ( bReplacing )
+            particleSimulationDefinition.StartUp();
 
         // Update sim tree, viewport and interface
         OnParticleSimulationDefinitionChange();
