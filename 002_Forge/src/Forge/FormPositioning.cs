@@ -55,16 +55,18 @@ namespace Forge
             info.isValid = true;
 
             // An MDI child keeps the default windowState (Normal), so only top-level forms restore
-            // maximized or minimized.
-            if (form.MdiParent == null)
+            // maximized; a minimized form is saved as Normal with its restore bounds.
+            if (form.MdiParent == null && form.WindowState != FormWindowState.Minimized)
                 info.windowState = form.WindowState;
+
+            System.Drawing.Rectangle bounds = form.WindowState == FormWindowState.Minimized ? form.RestoreBounds : form.Bounds;
 
             info.screenWidth = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
             info.screenHeight = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
-            info.top = form.Top;
-            info.left = form.Left;
-            info.width = form.Width;
-            info.height = form.Height;
+            info.top = bounds.Top;
+            info.left = bounds.Left;
+            info.width = bounds.Width;
+            info.height = bounds.Height;
 
             XmlSerialize<SerializeInfo>.Save(info, GetXmlSerializeParams(name));
         }
