@@ -259,6 +259,7 @@ namespace Forge
 		private Color               m_SelectedCharBackColor = Color.RoyalBlue;
 		private Color               m_SelectedCharColor = Color.White;
 		private Color               m_NormalCharColor = Color.Black;
+		private bool                m_HasFilledInitialLine = false;
 		#endregion
 
 		public TextControl()
@@ -662,9 +663,10 @@ namespace Forge
 		{
 			// since we start out with a blank line, if the client is adding
 			// text with an initial blank line, we ignore it.
-			if (Lines.Count == 1 && Lines[0].Text.Length == 0)
+			if (!m_HasFilledInitialLine && Lines.Count == 1 && Lines[0].Text.Length == 0)
 			{
 				Lines[0].Append(line);
+				m_HasFilledInitialLine = true;
 			}
 
 			// normal case: add a new, non-blank line
