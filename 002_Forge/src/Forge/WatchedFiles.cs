@@ -60,8 +60,13 @@ namespace Forge
             // inside them.
             foreach(String fileName in changedFilesList)
             {
-                files[fileName].lastWriteTime = File.GetLastWriteTime(fileName);
-                files[fileName].onWatchedFileChanged(fileName);
+                Info info;
+                if (!files.TryGetValue(fileName, out info))
+                {
+                    continue;
+                }
+                info.lastWriteTime = File.GetLastWriteTime(fileName);
+                info.onWatchedFileChanged(fileName);
                 lastChangedFileName = fileName;
                 // Records the time of detection, not the file's write time.
                 lastChangedTime = DateTime.Now;
