@@ -25,13 +25,18 @@ namespace BrisaNex
 		}
 		
 		/// <summary>
-		/// Always returns a new MeshNameType, even when the base editor hands back null, so the
-		/// wrapper may hold a null name.
+		/// Returns a new MeshNameType, even when the base editor hands back null, so the
+		/// wrapper may hold a null name. A cancelled dialog keeps the original value.
 		/// </summary>
 		public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
 		{
 			// Use the base editor to call the above function
-			string newMeshName = (string)base.EditValue(context, provider, value);
+			object result = base.EditValue(context, provider, value);
+			if (result is MeshNameType)
+			{
+				return result;
+			}
+			string newMeshName = (string)result;
 			return new MeshNameType(newMeshName);
 		}
 	}
