@@ -24,12 +24,18 @@ namespace BrisaNex
 		}
 		
 		/// <summary>
-		/// Always wraps the result, even a null name from the base editor.
+		/// Wraps the result, even a null name from the base editor. A cancelled dialog keeps the
+		/// original value.
 		/// </summary>
 		public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
 		{
 			// Use the base editor to call the above function
-			string newTextureAnimationName = (string)base.EditValue(context, provider, value);
+			object result = base.EditValue(context, provider, value);
+			if (result is TextureAnimationNameType)
+			{
+				return result;
+			}
+			string newTextureAnimationName = (string)result;
 			return new TextureAnimationNameType(newTextureAnimationName);
 		}
 	}
