@@ -392,10 +392,10 @@ internal partial class Module1
 			if (vertices != null)
 			{
 				Prim3DVertex_Set(vertices, p0, color, 0f, 0f);
-				// Each vertex is 32 bytes apart. The UVs (0,0), (1,0), (1,1) map the triangle onto
+				// Each vertex is 24 bytes apart. The UVs (0,0), (1,0), (1,1) map the triangle onto
 				// the upper-right half of the texture.
-				Prim3DVertex_Set((Iron.Prim3D.Vertex*)((nint)vertices + 32), p1, color, 1f, 0f);
-				Prim3DVertex_Set((Iron.Prim3D.Vertex*)((nint)vertices + 64), p2, color, 1f, 1f);
+				Prim3DVertex_Set((Iron.Prim3D.Vertex*)((nint)vertices + 24), p1, color, 1f, 0f);
+				Prim3DVertex_Set((Iron.Prim3D.Vertex*)((nint)vertices + 48), p2, color, 1f, 1f);
 				arnk((Iron.acf*)((nint)prim + 28));
 			}
 		}
@@ -776,7 +776,7 @@ internal partial class Module1
 				{
 					if (!Font_ExceedsWidth(font, text, index, width))
 					{
-						result = index;
+						result = index > 0 ? index - 1 : 0;
 						break;
 					}
 				}
