@@ -667,9 +667,12 @@ unsafe internal partial class Module1
                 else
                 otherLower = asnk(*current);
 
-                // This is reassigned on every pass, so the result reflects only the last position
-                // compared, not the first difference.
-                returnVal = anok(lower - otherLower);
+                // The first position that differs decides the result and ends the comparison.
+                if ( lower != otherLower )
+                {
+                    returnVal = anok(lower - otherLower);
+                    break;
+                }
 
                 ++index;
                 current = (char*)((IntPtr)current + 2);
