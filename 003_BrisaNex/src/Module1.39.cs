@@ -516,10 +516,10 @@ internal unsafe partial class Module1
             return true;
 
         // With staggerDelay at most 0.17, reports whether point pointNum crosses into a new 0.17
-        // step: floor(n*d/0.17) - 1 differs from floor((n-1)*d/0.17). Example: d = 0.1, n = 2
-        // gives floor(1.18) - 1 = 0 against floor(0.59) = 0, so false.
+        // step: floor(n*d/0.17) differs from floor((n-1)*d/0.17). Example: d = 0.1, n = 2
+        // gives floor(1.18) = 1 against floor(0.59) = 0, so true.
         return
-        (int)Math.Floor((float)((float)pointNum * (double)staggerDelay / 0.17000000178813934)) - 1 != 
+        (int)Math.Floor((float)((float)pointNum * (double)staggerDelay / 0.17000000178813934)) != 
             (int)Math.Floor((float)((float)(pointNum - 1) * (double)staggerDelay / 0.17000000178813934));
     }
 
