@@ -188,7 +188,7 @@ internal partial class Module1
         char* defName = null;
         int i = 0;
         {
-            global::Iron.GalaxyScenarioDef* designs = (global::Iron.GalaxyScenarioDef*)((nint)a + 64);
+            global::Iron.GalaxyScenarioDef* designs = (global::Iron.GalaxyScenarioDef*)((nint)a + 84);
             if (0 < bloh((global::Iron.mx*)designs))
             {
                 do
