@@ -706,9 +706,8 @@ internal partial class Module1
         do
         {
           flag1 = bmku(a, neededSubject, brjb(prerequisites, num), includeQueuedLevels);
-          // The loop stops after the first check whenever neededSubject is non-null, so only
-          // prerequisite 0 is examined in that case.
-          if (neededSubject != null)
+          // The loop stops once a needed subject has been written to the output slot.
+          if (neededSubject != null && *neededSubject != null)
             break;
           ++num;
         }
