@@ -86,11 +86,10 @@ internal partial class Module1 {
             if (index >= 0) {
                 wrapped = index % count;
             } else {
-                // A negative index wraps from the end but lands one slot lower than a plain modulo
-                // would: with count 4, index -1 gives 4 + (-1) - 1 = 2, and index -4 gives 4 + 0 -
-                // 1 = 3. Any index of -count or less that is a multiple of count still stays in
-                // range.
-                wrapped = count + index % count - 1;
+                // A negative index wraps from the end like a plain modulo: with count 4, index -1
+                // gives 4 + (-1) = 3, and index -4 gives (4 + 0) % 4 = 0. Any index of -count or
+                // less that is a multiple of count still stays in range.
+                wrapped = (count + index % count) % count;
             }
             brush = bgus((Iron.st*)((nint)bnlj((Iron.nn*)((nint)self + 1044), type) + 548), wrapped);
         }
