@@ -185,8 +185,8 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void HandleButtonEvent( UserInputSystem* pThis, int deviceType, int deviceInputID, bool isDown )
     {
-        // Capture happens on release only. A press during rebinding falls through to normal
-        // dispatch, and the binding is made from the key that is let go.
+        // Capture happens on release only. A press during rebinding is ignored, and the binding
+        // is made from the key that is let go.
         if ( pThis->bookmarkedUserInput != -1 && !isDown )
         {
             // The modifiers held at release time become part of the new mapping, so releasing with
@@ -199,7 +199,7 @@ internal unsafe partial class Module1
             pThis->bookmarkedUserInput = -1;
             ClearAllBookmarks( pThis );
         }
-        else
+        else if ( pThis->bookmarkedUserInput == -1 )
         {
             // Inputs are scanned in ascending id order, so a lower id gets first chance to consume
             // a shared button.
