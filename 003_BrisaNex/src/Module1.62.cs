@@ -463,11 +463,14 @@ internal unsafe partial class Module1
 		}
 		else if (screenButton == (Iron.ScreenButton*)&self->screenbutton_8)
 		{
-			// No -1 check on the selection here, unlike btca; the int at offset 8 of the selected
-			// item is passed to the player info dialog.
+			// When a row is selected, the int at offset 8 of the selected item is passed to the
+			// player info dialog.
 			int index = atch((Iron.TextList*)&self->mylist_3);
-			Iron.TextListItem* cur = bylr((Iron.xe*)&self->mylist_3, index);
-			bumu((Iron.ICOPlayerInfoDialogWindow*)&self->dialogwindow_1, *(int*)((byte*)cur + 8));
+			if (index != -1)
+			{
+				Iron.TextListItem* cur = bylr((Iron.xe*)&self->mylist_3, index);
+				bumu((Iron.ICOPlayerInfoDialogWindow*)&self->dialogwindow_1, *(int*)((byte*)cur + 8));
+			}
 		}
 	}
 
