@@ -718,10 +718,11 @@ partial class Module1
 			gameUID = (uint)(*(int*)((byte*)loginInfo + 52));
 			if (gameUID != 0)
 			{
+				Socket* client = apym((ICOProxyGameServer*)gameUID, (uint)clientUID);
 				apyp((ICOProxyGameServer*)gameUID, (uint)clientUID, result);
-				// A non-zero result means the join failed, so the socket is detached again.
-				if (result != 0)
-					apwk(a, s);
+				// A non-zero result means the join failed, so the client's socket is detached again.
+				if (result != 0 && client != null)
+					apwk(a, client);
 			}
 		}
 	}
