@@ -358,7 +358,7 @@ internal partial class Module1
 
     internal static unsafe Iron.IBombPlanetDefinition* bcln(Iron.IBombPlanet* self) => *(Iron.IBombPlanetDefinition**)((nint)self + 8);
 
-    internal static unsafe bool bcli(Iron.IBombPlanet* self, Iron.Entity* target, bool useFogOfWar, bool isForAutoCast) => bcli(*(Iron.IBombPlanetDefinition**)((nint)self + 4), target, useFogOfWar, isForAutoCast);
+    internal static unsafe bool bcli(Iron.IBombPlanet* self, Iron.Entity* target, bool useFogOfWar, bool isForAutoCast) => bcli(*(Iron.IBombPlanetDefinition**)((nint)self + 8), target, useFogOfWar, isForAutoCast);
 
     /// <summary>
     /// Clears the planet only when it matches the one stored.
