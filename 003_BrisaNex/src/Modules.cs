@@ -64,7 +64,7 @@ internal partial class Module1
 
     internal static unsafe char *MWMessageWindow_GetMessageText(MessageWindow *pThis)
     {
-        return GlString_Get((GlString *)((nint)pThis + 4356));
+        return GlString_Get((GlString *)((nint)pThis + 4868));
     }
 
     [return: MarshalAsAttribute(UnmanagedType.U1)]
@@ -128,8 +128,8 @@ internal partial class Module1
 
     internal static unsafe void MWPlayerSetupWindow_ThemeButton_GetThemeAndColorIndices(PlayerSetupWindow.ThemeButton *pThis, int *themeIndex, int *colorIndex)
     {
-        // The item is read 4 bytes into the button, while Configure stores the PlayerItem at
-        // +1132, so this must match how the ThemeButton layout is read elsewhere.
+        // pThis is the picker callback part at +1128 of the button, so 4 bytes further is the
+        // PlayerItem that Configure stores at +1132.
         PlayerSetupWindow.ThemeButton *fourBytesIntoThis = (PlayerSetupWindow.ThemeButton *)((nint)pThis + 4);
         *themeIndex = MWPlayerSetupSlot_GetThemeIndex(MWPlayerSetupWindow_PlayerItem_GetPlayerSetupSlot((PlayerSetupWindow.PlayerItem *)fourBytesIntoThis));
         *colorIndex = MWPlayerSetupSlot_GetColorIndex(MWPlayerSetupWindow_PlayerItem_GetPlayerSetupSlot((PlayerSetupWindow.PlayerItem *)fourBytesIntoThis));
