@@ -56,9 +56,10 @@ namespace GalaxyForge
                 // Blocks until the list is clicked or the drop-down closes, and clicking closes it
                 // through SelectionControl_Click.
                 service.DropDownControl(control);
-                // Closing without a click leaves the current value selected, so the value stays
-                // the same.
-                result = control.SelectedItem;
+                // Closing without a click keeps the current selection, or the current value when
+                // nothing is selected, so the value stays the same.
+                if (control.SelectedItem != null)
+                    result = control.SelectedItem;
             }
             return result;
         }
