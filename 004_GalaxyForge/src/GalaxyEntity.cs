@@ -163,6 +163,7 @@ namespace GalaxyForge
                     rect.Y - image.Height / 2 + rect.Height / 2,
                     image.Width, image.Height);
                 pe.Graphics.DrawImage(image, iconRect);
+                image.Dispose();
             }            
             else if (System.IO.File.Exists(defaultFileName))
             {
@@ -172,6 +173,7 @@ namespace GalaxyForge
                     rect.Y - image.Height / 2 + rect.Height / 2,
                     image.Width, image.Height);
                 pe.Graphics.DrawImage(image, iconRect);
+                image.Dispose();
             }
             else
             {
