@@ -934,9 +934,10 @@ namespace GalaxyForge
             this.AddPlanet(planetNew);
 
             GalaxyPosEntity closestEntity = null;
-            // If the selected entity belongs to this star, it is cast to GalaxyPosEntity, which
-            // throws for a selected entity of another kind.
-            if ((this.selectedEntity != null) && (this.selectedEntity.Star == star))
+            // If the selected entity is a positioned entity belonging to this star, it is used;
+            // otherwise the closest positioned entity of the star is looked up.
+            if ((this.selectedEntity != null) && (this.selectedEntity.Star == star) &&
+                (this.selectedEntity is GalaxyPosEntity))
             {
                 closestEntity = (GalaxyPosEntity)this.selectedEntity;
             }
