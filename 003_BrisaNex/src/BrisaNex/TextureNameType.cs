@@ -22,7 +22,9 @@ namespace BrisaNex
 
 		public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
 		{
-			return new TextureNameType((string)base.EditValue(context, provider, value));
+			// A cancelled dialog keeps the original value.
+			object result = base.EditValue(context, provider, value);
+			return result is TextureNameType ? result : new TextureNameType((string)result);
 		}
 	}
 
