@@ -70,7 +70,7 @@ namespace Tests
         [Fact]
         public void WatchedFileChangeIsReportedOnce()
         {
-            string file = Path.GetTempFileName();
+            string file = Path.GetTempFileName(), other = Path.GetTempFileName();
             try
             {
                 WatchedFiles watched = new WatchedFiles();
@@ -85,10 +85,22 @@ namespace Tests
                 Assert.Equal(1, calls);
                 Assert.Equal(file, reported);
                 Assert.Equal(file, watched.LastChangedFileName);
+
+                // A callback may clear the list; a second file that changed in the same check is
+                // then passed over.
+                WatchedFiles cleared = new WatchedFiles();
+                int clears = 0;
+                cleared.Add(file, delegate { ++clears; cleared.Clear(); });
+                cleared.Add(other, delegate { ++clears; cleared.Clear(); });
+                File.SetLastWriteTime(file, DateTime.Now.AddMinutes(2));
+                File.SetLastWriteTime(other, DateTime.Now.AddMinutes(2));
+                cleared.CheckForChanges();
+                Assert.Equal(1, clears);
             }
             finally
             {
                 File.Delete(file);
+                File.Delete(other);
             }
         }
 
@@ -130,6 +142,11 @@ namespace Tests
                 Assert.Equal(new TextControl.CharCoordinate(0, 1), text.SelectBegin);
                 Assert.Equal(new TextControl.CharCoordinate(1, 1), text.SelectEnd);
             }
+
+            // Text that starts with blank lines keeps them.
+            TextControl blank = new TextControl();
+            blank.AddLines(new[] { "", "", "x" });
+            Assert.Equal(new[] { "", "", "x" }, Enumerable.Range(0, blank.Lines.Count).Select(i => blank.Lines[i].Text));
         }
     }
 }

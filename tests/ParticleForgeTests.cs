@@ -103,7 +103,7 @@ namespace Tests
         public void DroppedParticleFileOpensInTheTree()
         {
             ParticleSimulation.Definition saved = new ParticleSimulation.Definition();
-            saved.AddEmitter(ParticleEmitterType.Ring);
+            saved.AddEmitter(ParticleEmitterType.Ring).PrimaryTextureName = new TextureNameType("Dropped.dds");
             string fileName = Path.Combine(Path.GetTempPath(), "Dropped.particle");
             Assert.True(ParticleSimulationDefinitionSystem.SaveDefinition(saved, fileName));
 
@@ -114,6 +114,11 @@ namespace Tests
                 Assert.Equal(DragDropEffects.All, e.Effect);
                 Call(main, "FormMain_DragDrop", main, e);
                 Assert.Equal(new[] { "Ring" }, Texts(tree.Nodes[1].Nodes[0]));
+                Assert.Equal(1, TextureSystem.GetTextureCount());
+
+                // A new simulation shuts the dropped one down, which lets go of its texture.
+                Call(main, "CreateNewSimulation", "");
+                Assert.Equal(0, TextureSystem.GetTextureCount());
             });
         }
 
