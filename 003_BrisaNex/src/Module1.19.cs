@@ -590,8 +590,8 @@ internal unsafe partial class Module1
     }
 
     internal static Single RadiansToDegrees(Single radians) {
-        // The result is 180 / aoyb() * radians, worked out in double and then narrowed to Single.
-        return (Single)(180d / aoyb() * radians);
+        // The result is 180 / pi * radians, worked out in double and then narrowed to Single.
+        return (Single)(180d / Math.PI * radians);
     }
 
     /// <summary>

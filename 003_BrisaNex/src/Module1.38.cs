@@ -875,8 +875,8 @@ internal partial class Module1
 
 	internal static void bfjc()
 	{
-		// Stores aoyb divided by 180.
-		uwh = (float)(aoyb() / 180.0);
+		// Stores pi divided by 180.
+		uwh = (float)(System.Math.PI / 180.0);
 	}
 
 	internal static unsafe int bfkf(IShipPhysics* self)

@@ -470,8 +470,8 @@ internal unsafe partial class Module1
 
     internal static void bfxc()
     {
-        // Scales the value from aoyb by 67.5/180 and stores it in uvc.
-        uvc = (float)(aoyb() / 180.0 * 67.5);
+        // Scales pi by 67.5/180 and stores it in uvc.
+        uvc = (float)(Math.PI / 180.0 * 67.5);
     }
 
     internal static float bfxi(IWeaponDefinition* weaponDef, Entity* owner)

@@ -43,7 +43,7 @@ internal partial class Module1 {
 
     internal static unsafe void bobm(Iron.CameraController* self) {
         float rate = *(float*)((nint)self + 724);
-        *(float*)((nint)self + 400) = (float)(aoyb() / 180d * rate);
+        *(float*)((nint)self + 400) = (float)(Math.PI / 180d * rate);
         *(float*)((nint)self + 404) = 0;
         bocj(self, true);
     }

@@ -476,16 +476,16 @@ namespace BrisaNex {
         public unsafe System.Single ParticleMinStartAngularSpeed {
             get {
                 System.Single val = this._unmanagedEmitter->particleMinAngularSpeed;
-                // The getter scales the stored value by 180 / aoyb() and the setter by aoyb() /
+                // The getter scales the stored value by 180 / pi and the setter by pi /
                 // 180. Since the two factors are inverses, a value set and read back returns
                 // unchanged, apart from float rounding. The grid works in the unit named in the
                 // description, while the native field keeps the scaled form.
-                return ((System.Single)((180 / Module1.aoyb() * val)));
+                return ((System.Single)((180 / System.Math.PI * val)));
             }
             set {
                 // The value is scaled before it is stored, so the min/max comparison below runs on
                 // stored values. Order is preserved because the scale factor is the same for both.
-                System.Single val = ((System.Single)((Module1.aoyb() / 180 * value)));
+                System.Single val = ((System.Single)((System.Math.PI / 180 * value)));
                 this._unmanagedEmitter->particleMinAngularSpeed = val;
                 Iron.ParticleEmitter* emitter = this._unmanagedEmitter;
                 System.Single max;
@@ -509,12 +509,12 @@ namespace BrisaNex {
         public unsafe System.Single ParticleMaxStartAngularSpeed {
             get {
                 System.Single val = this._unmanagedEmitter->particleMaxAngularSpeed;
-                return ((System.Single)((180 / Module1.aoyb() * val)));
+                return ((System.Single)((180 / System.Math.PI * val)));
             }
             set {
                 // Scaled the same way as the min, then the min is lowered if it now exceeds the
                 // max.
-                System.Single val = ((System.Single)((Module1.aoyb() / 180 * value)));
+                System.Single val = ((System.Single)((System.Math.PI / 180 * value)));
                 this._unmanagedEmitter->particleMaxAngularSpeed = val;
                 Iron.ParticleEmitter* emitter = this._unmanagedEmitter;
                 System.Single min;
@@ -536,11 +536,11 @@ namespace BrisaNex {
         public unsafe System.Single ParticleMinStartRotation {
             get {
                 System.Single val = this._unmanagedEmitter->particleMinAngle;
-                return ((System.Single)((180 / Module1.aoyb() * val)));
+                return ((System.Single)((180 / System.Math.PI * val)));
             }
             set {
                 // The start rotation uses the same scaling and min/max clamp as the angular speed.
-                System.Single val = ((System.Single)((Module1.aoyb() / 180 * value)));
+                System.Single val = ((System.Single)((System.Math.PI / 180 * value)));
                 this._unmanagedEmitter->particleMinAngle = val;
                 Iron.ParticleEmitter* emitter = this._unmanagedEmitter;
                 System.Single max;
@@ -562,11 +562,11 @@ namespace BrisaNex {
         public unsafe System.Single ParticleMaxStartRotation {
             get {
                 System.Single val = this._unmanagedEmitter->particleMaxAngle;
-                return ((System.Single)((180 / Module1.aoyb() * val)));
+                return ((System.Single)((180 / System.Math.PI * val)));
             }
             set {
                 // The min is lowered to the new max if the max falls below it.
-                System.Single val = ((System.Single)((Module1.aoyb() / 180 * value)));
+                System.Single val = ((System.Single)((System.Math.PI / 180 * value)));
                 this._unmanagedEmitter->particleMaxAngle = val;
                 Iron.ParticleEmitter* emitter = this._unmanagedEmitter;
                 System.Single min;
@@ -723,10 +723,10 @@ namespace BrisaNex {
                 // Shown in degrees per the description. It uses the same scaling as the rotation
                 // properties and has no clamp.
                 System.Single val = this._unmanagedEmitter->varianceAngle;
-                return ((System.Single)((180 / Module1.aoyb() * val)));
+                return ((System.Single)((180 / System.Math.PI * val)));
             }
             set {
-                System.Single val = ((System.Single)((Module1.aoyb() / 180 * value)));
+                System.Single val = ((System.Single)((System.Math.PI / 180 * value)));
                 this._unmanagedEmitter->varianceAngle = val;
             }
         }

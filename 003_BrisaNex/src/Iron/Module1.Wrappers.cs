@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// The engine functions the wrappers call by their native names.
 /// </summary>
@@ -24,14 +22,6 @@ internal unsafe partial class Module1
     internal static Iron.gl* bpuv( Iron.RendableObjectArr* textures, int slot )
     {
         return &textures->primary + slot;
-    }
-
-    /// <summary>
-    /// Pi.
-    /// </summary>
-    internal static double aoyb()
-    {
-        return Math.PI;
     }
 
     internal static void bplh( Iron.ParticleEmitter* emitter, int anchor )
