@@ -104,7 +104,7 @@ internal partial class Module1
         return 0U;
     }
 
-    internal static unsafe char* bylb(Iron.gl* self)
+    internal static unsafe char* GetStringBuffer(Iron.gl* self)
     {
         return (char *)self;
     }

@@ -561,7 +561,7 @@ internal partial class Module1
         *(sbyte*)byoo((hh*) ((int)A_0 + 100), num1) = (sbyte) 0;
         if (num1 < bpvc(emitters))
         {
-          sbyte* nameCastAnsi = bpkz((ParticleEmitter*) *(int*)bpvd(emitters, num1));
+          sbyte* nameCastAnsi = ParticleEmitter_GetName((ParticleEmitter*) *(int*)bpvd(emitters, num1));
           if (bphf(A_0, nameCastAnsi) != -1)
             *(sbyte*)byoo((hh*) ((int)A_0 + 100), num1) = (sbyte) 1;
         }
@@ -683,7 +683,7 @@ internal partial class Module1
     return *(int*)((int)A_0 + 3092);
   }
 
-  internal static unsafe sbyte* bpkz(ParticleEmitter* A_0)
+  internal static unsafe sbyte* ParticleEmitter_GetName(ParticleEmitter* A_0)
   {
     return aski((tb*) ((int)A_0 + 2964));
   }

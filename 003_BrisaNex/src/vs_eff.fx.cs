@@ -340,7 +340,7 @@ internal partial class Module1
     if (index < Module1.arse((Iron.acq*)((nint)self + 5152))) {
       do {
         Iron.Mesh.Data* meshData = Module1.arar(*(Iron.Mesh**)Module1.bynd((Iron.acq*)((nint)self + 5152), index));
-        if (Module1.asmv(Module1.bylb((Iron.gl*)((nint)meshData + 12)), fileName) == 0) {
+        if (Module1.asmv(Module1.GetStringBuffer((Iron.gl*)((nint)meshData + 12)), fileName) == 0) {
           found = *(Iron.Mesh**)Module1.bynd((Iron.acq*)((nint)self + 5152), index);
           break;
         }

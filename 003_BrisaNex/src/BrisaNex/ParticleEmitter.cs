@@ -44,7 +44,7 @@ namespace BrisaNex {
             get {
                 // The name is copied into a new managed string on each read, so later native
                 // renames are picked up the next time the grid reads it.
-                return new System.String(Module1.bpkz(this._unmanagedEmitter));
+                return new System.String(Module1.ParticleEmitter_GetName(this._unmanagedEmitter));
             }
             set {
                 // The affectors attached to this emitter are renamed with it; RenameHandler is
@@ -77,11 +77,11 @@ namespace BrisaNex {
             get {
                 // Slot 0 of the renderable array is read as the primary texture and slot 1 as the
                 // secondary. Both slots are assumed to exist.
-                Iron.gl* textureName = Module1.bpuv((&this._unmanagedEmitter->rendableObjectArr), 0);
-                return new BrisaNex.TextureNameType(new System.String(Module1.bylb(textureName)));
+                Iron.gl* textureName = Module1.RendableObjectArr_GetTextureName((&this._unmanagedEmitter->rendableObjectArr), 0);
+                return new BrisaNex.TextureNameType(new System.String(Module1.GetStringBuffer(textureName)));
             }
             set {
-                Module1.bpuv((&this._unmanagedEmitter->rendableObjectArr), 0)->Set(value.Value);
+                Module1.RendableObjectArr_GetTextureName((&this._unmanagedEmitter->rendableObjectArr), 0)->Set(value.Value);
                 this.RaiseOnInternalsChanged();
             }
         }
@@ -91,11 +91,11 @@ namespace BrisaNex {
         [System.ComponentModel.Category("Emitter")]
         public unsafe BrisaNex.TextureNameType SecondaryTextureName {
             get {
-                Iron.gl* textureName = Module1.bpuv((&this._unmanagedEmitter->rendableObjectArr), 1);
-                return new BrisaNex.TextureNameType(new System.String(Module1.bylb(textureName)));
+                Iron.gl* textureName = Module1.RendableObjectArr_GetTextureName((&this._unmanagedEmitter->rendableObjectArr), 1);
+                return new BrisaNex.TextureNameType(new System.String(Module1.GetStringBuffer(textureName)));
             }
             set {
-                Module1.bpuv((&this._unmanagedEmitter->rendableObjectArr), 1)->Set(value.Value);
+                Module1.RendableObjectArr_GetTextureName((&this._unmanagedEmitter->rendableObjectArr), 1)->Set(value.Value);
                 this.RaiseOnInternalsChanged();
             }
         }
@@ -107,7 +107,7 @@ namespace BrisaNex {
             get {
                 // The animation name is read from its own field, not from the renderable array.
                 Iron.gl* textureName = &this._unmanagedEmitter->textureAnimateName;
-                return new BrisaNex.TextureAnimationNameType(new System.String(Module1.bylb(textureName)));
+                return new BrisaNex.TextureAnimationNameType(new System.String(Module1.GetStringBuffer(textureName)));
             }
             set {
                 this._unmanagedEmitter->textureAnimateName.Set(value.Value);
@@ -132,7 +132,7 @@ namespace BrisaNex {
         [System.ComponentModel.Category("ParticleMesh")]
         public unsafe BrisaNex.MeshNameType MeshName {
             get {
-                return new BrisaNex.MeshNameType(new System.String(Module1.bylb(&this._unmanagedEmitter->nameMesh)));
+                return new BrisaNex.MeshNameType(new System.String(Module1.GetStringBuffer(&this._unmanagedEmitter->nameMesh)));
             }
             set {
                 this._unmanagedEmitter->nameMesh.Set(value.Value);
@@ -366,7 +366,7 @@ namespace BrisaNex {
                 return ((BrisaNex.BillboardAnchor)(this._unmanagedEmitter->billboardAnchor));
             }
             set {
-                Module1.bplh(this._unmanagedEmitter, BrisaNex.BillboardAnchorConvert.ToUnmanaged(value));
+                Module1.ParticleEmitter_SetBillboardAnchor(this._unmanagedEmitter, BrisaNex.BillboardAnchorConvert.ToUnmanaged(value));
             }
         }
         

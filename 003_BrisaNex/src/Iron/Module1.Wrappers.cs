@@ -1,17 +1,17 @@
 /// <summary>
-/// The engine functions the wrappers call by their native names.
+/// The engine functions the wrappers call.
 /// </summary>
 internal unsafe partial class Module1
 {
     /// <summary>
     /// The emitter's name.
     /// </summary>
-    internal static sbyte* bpkz( Iron.ParticleEmitter* emitter )
+    internal static sbyte* ParticleEmitter_GetName( Iron.ParticleEmitter* emitter )
     {
         return emitter->name.GetBuffer();
     }
 
-    internal static sbyte* bylb( Iron.gl* s )
+    internal static sbyte* GetStringBuffer( Iron.gl* s )
     {
         return s->GetBuffer();
     }
@@ -19,12 +19,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// Texture name slot 0 (primary) or 1 (secondary) of an emitter.
     /// </summary>
-    internal static Iron.gl* bpuv( Iron.RendableObjectArr* textures, int slot )
+    internal static Iron.gl* RendableObjectArr_GetTextureName( Iron.RendableObjectArr* textures, int slot )
     {
         return &textures->primary + slot;
     }
 
-    internal static void bplh( Iron.ParticleEmitter* emitter, int anchor )
+    internal static void ParticleEmitter_SetBillboardAnchor( Iron.ParticleEmitter* emitter, int anchor )
     {
         emitter->billboardAnchor = anchor;
     }
