@@ -688,7 +688,7 @@ namespace BrisaNex {
             }
         }
         
-        public void bykm() {
+        public void SuppressFinalize() {
             System.GC.SuppressFinalize(this);
         }
     }
@@ -703,14 +703,14 @@ namespace BrisaNex {
         
         public unsafe ParticleEmitter_Point(Iron.ParticleEmitter_Point* unmanagedEmitter) : 
                 base(&unmanagedEmitter->particleEmitter) {
-            System.Boolean fail = false;
+            System.Boolean constructed = false;
             try {
                 this._unmanagedEmitter = unmanagedEmitter;
-                fail = true;
+                constructed = true;
             }
             finally {
-                if ((fail == false)) {
-                    this.bykm();
+                if ((constructed == false)) {
+                    this.SuppressFinalize();
                 }
             }
         }
@@ -731,7 +731,7 @@ namespace BrisaNex {
             }
         }
         
-        public void bykn() {
+        public new void SuppressFinalize() {
             System.GC.SuppressFinalize(this);
         }
     }
@@ -746,14 +746,14 @@ namespace BrisaNex {
         
         public unsafe ParticleAffector_SizeOscillator(Iron.ParticleAffector_SizeOscillator* unmanagedAffector) : 
                 base(&unmanagedAffector->particleAffector) {
-            System.Boolean fail = false;
+            System.Boolean constructed = false;
             try {
                 this._unmanagedAffector = unmanagedAffector;
-                fail = true;
+                constructed = true;
             }
             finally {
-                if ((fail == false)) {
-                    this.byko();
+                if ((constructed == false)) {
+                    this.SuppressFinalize();
                 }
             }
         }
@@ -821,7 +821,7 @@ namespace BrisaNex {
             }
         }
         
-        public void byko() {
+        public void SuppressFinalize() {
             System.GC.SuppressFinalize(this);
         }
     }
