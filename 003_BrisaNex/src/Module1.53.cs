@@ -684,7 +684,7 @@ internal static unsafe Iron.ExplosionEffectDef* bpce(Iron.ExplosionEffect* thisp
 
 internal static unsafe bool bpcf(Iron.ExplosionEffect* thisptr)
 {
-    bool bIsDone = true;
+    bool bIsMeshVisible = true;
 
     if (thisptr->bInUse)
     {
@@ -692,14 +692,14 @@ internal static unsafe bool bpcf(Iron.ExplosionEffect* thisptr)
 
         if (pEffect != null)
         {
-            // The effect reports not done once the mesh-unrealize time is reached. If it is not in
-            // use or has no definition, it reports done.
+            // The entity mesh turns invisible once the mesh-unrealize time is reached. If the
+            // effect is not in use or has no definition, the mesh stays visible.
             if (thisptr->effectiveTime >= pEffect->unrealizeEntityMeshTime)
-                bIsDone = false;
+                bIsMeshVisible = false;
         }
     }
 
-    return bIsDone;
+    return bIsMeshVisible;
 }
 
 internal static unsafe bool bpcg(Iron.ExplosionEffect* thisptr)
