@@ -661,7 +661,7 @@ internal partial class Module1
         *(float*)((nint)b + 4) = *(float*)((nint)color + 4);
         *(float*)((nint)b + 8) = *(float*)((nint)color + 8);
         float colorAlpha = *(float*)((nint)color + 12);
-        *(float*)((nint)b + 12) = (float)((double)(float)((double)*(float*)((nint)a + 32) * (double)colorAlpha) * (double)colorAlpha);
+        *(float*)((nint)b + 12) = (float)((double)*(float*)((nint)a + 32) * (double)colorAlpha);
         return b;
     }
 

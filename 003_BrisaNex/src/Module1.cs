@@ -497,6 +497,8 @@ internal unsafe partial class Module1
     internal static void Clear(Iron.hp* instance)
     {
         FreeMemory(*(int*)((nint)instance + 4));
+        *(int*)instance = 0;
+        *(int*)((nint)instance + 4) = 0;
     }
 
     internal static int GetSize(Iron.hp* instance)
